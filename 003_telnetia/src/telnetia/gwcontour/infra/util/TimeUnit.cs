@@ -1,0 +1,21 @@
+namespace telnetia.gwcontour.infra.util
+{
+  /// <summary>
+  /// Known units for time
+  /// </summary>
+  public enum TimeUnit
+  {
+    /// <summary>
+    /// seconds
+    /// </summary>
+    sec,
+    /// <summary>
+    /// days
+    /// </summary>
+    dd,
+    /// <summary>
+    /// months
+    /// </summary>
+    mm
+  }
+}

@@ -1,0 +1,17 @@
+/*
+ * Declares one delegate type whose handlers take a string and return nothing.
+ */
+using Print;
+using Shapes.ShapeEditor;
+using System.Windows.Forms;
+using telnetia.Library.ForClauses;
+
+namespace Reporter
+{
+    /// <summary>
+    /// Like any C# delegate, an invocation calls every subscribed handler in order.
+    /// </summary>
+    public delegate void ReportSaved(string fileName);
+
+
+}
