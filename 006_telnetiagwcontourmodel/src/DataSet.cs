@@ -220,7 +220,7 @@ namespace telnetia.gwcontour.model
 			{
 				throw new ArgumentException("Invalid values unit for data set conversion", "Enum vUnit");
 			}
-			if (cUnit == CoordinateUnit.None)
+			if (cUnit == CoordinateUnit.none)
 			{
 				throw new ArgumentException("Invalid coordinates unit for data set conversion", "CoordinateUnit cUnit");
 			}
@@ -239,11 +239,11 @@ namespace telnetia.gwcontour.model
 		/// </summary>
 		private void ConvertCoordinates(CoordinateUnit cUnit, CoordinateUnit inputUnit)
 		{
-			if (xyUnit != CoordinateUnit.None && xyUnit == cUnit)
+			if (xyUnit != CoordinateUnit.none && xyUnit == cUnit)
 			{
 				return;
 			}
-			if (xyUnit != CoordinateUnit.None && xyUnit != cUnit)
+			if (xyUnit != CoordinateUnit.none && xyUnit != cUnit)
 			{
 				inputUnit = xyUnit;
 			}
@@ -314,13 +314,13 @@ namespace telnetia.gwcontour.model
 		/// Holds the unit the values were last converted to. NullUnit means the values have never
 		/// been converted.
 		/// </summary>
-		private System.Enum wellDataUnit = NullUnit.None;
+		private System.Enum wellDataUnit = NullUnit.none;
 
 		/// <summary>
 		/// Holds the unit the coordinates were last converted to. None means they are still in
 		/// XYInputUnit.
 		/// </summary>
-		private CoordinateUnit xyUnit = CoordinateUnit.None;
+		private CoordinateUnit xyUnit = CoordinateUnit.none;
 		#endregion Max/Min Coordinate
 
 		#region MaxX

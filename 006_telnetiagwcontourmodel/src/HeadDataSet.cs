@@ -1,6 +1,6 @@
 /*
  * Data set type for hydraulic head measurements. It stores its value unit as a HeadUnit, and its
- * validation always reports no invalid wells.
+ * validation reports the wells whose first value lies outside its -1000..1000 range.
  */
 using System;
 
@@ -29,7 +29,7 @@ namespace telnetia.gwcontour.model
 
 
 		#region Value Range
-		private HeadUnit rangeUnit = HeadUnit.meter;
+		private HeadUnit rangeUnit = HeadUnit.m;
 		
 		private float upperBound = 1000;
 		
@@ -39,10 +39,7 @@ namespace telnetia.gwcontour.model
 
 		public override System.Collections.IList validate (System.Collections.IList wellDataList)
 		{
-			// The returned list is always empty, whatever wells are passed in.
-			System.Collections.IList invalidWellList = new System.Collections.ArrayList();
-			
-			return invalidWellList;
+			return validateRange(wellDataList, lowerBound, upperBound);
 		}
 	}
 }

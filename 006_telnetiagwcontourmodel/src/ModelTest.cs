@@ -26,10 +26,10 @@ namespace telnetia.gwcontour.model
 			DataSet set = new DataSet("Head1",3);
 			HeadDataSet definition = new HeadDataSet();
 			set.Type = definition;
-			set.XYInputUnit = CoordinateUnit.centimeters;
-			Assert.Equals(set.XYInputUnit,CoordinateUnit.centimeters);
-			set.XYInputUnit = CoordinateUnit.meters;
-			Assert.Equals(set.XYInputUnit,CoordinateUnit.meters);
+			set.XYInputUnit = CoordinateUnit.cm;
+			Assert.Equals(set.XYInputUnit,CoordinateUnit.cm);
+			set.XYInputUnit = CoordinateUnit.m;
+			Assert.Equals(set.XYInputUnit,CoordinateUnit.m);
 
 			//Test WellDataList
 			IList list = new ArrayList();
@@ -83,8 +83,8 @@ namespace telnetia.gwcontour.model
 			DataSet set = new DataSet("HydraulicConductivity",3);
 			HydraulicConductivityDataSet definition = new HydraulicConductivityDataSet();
 			set.Type = definition;
-			set.XYInputUnit = CoordinateUnit.meters;
-			Assert.Equals(set.XYInputUnit,CoordinateUnit.meters);
+			set.XYInputUnit = CoordinateUnit.m;
+			Assert.Equals(set.XYInputUnit,CoordinateUnit.m);
 
 			//Test WellDataList
 			IList list = new ArrayList();
@@ -125,7 +125,7 @@ namespace telnetia.gwcontour.model
 			// -1 lies below the conductivity lower bound, so one index is expected, and it should
 			// be 10, the edited well.
 			Assert.Equals(set.validate().Count,1);
-			Assert.Equals(set.validate()[0],10);
+			Assert.Equals(set.validate()[0],set.WellDataList[10]);
 		}
 
 		/// <summary>
@@ -135,8 +135,8 @@ namespace telnetia.gwcontour.model
 			DataSet set = new DataSet("Concentration",3);
 			ConcentrationDataSet definition = new ConcentrationDataSet();
 			set.Type = definition;
-			set.XYInputUnit = CoordinateUnit.meters;
-			Assert.Equals(set.XYInputUnit,CoordinateUnit.meters);
+			set.XYInputUnit = CoordinateUnit.m;
+			Assert.Equals(set.XYInputUnit,CoordinateUnit.m);
 
 			//Test WellDataList
 			IList list = new ArrayList();
@@ -176,7 +176,7 @@ namespace telnetia.gwcontour.model
 			((WellData) set.WellDataList[10]).DataValues[0] = -1f;
 			// As with conductivity, -1 is out of range and only index 10 should be reported.
 			Assert.Equals(set.validate().Count,1);
-			Assert.Equals(set.validate()[0],10);
+			Assert.Equals(set.validate()[0],set.WellDataList[10]);
 		}
 
 		/// <summary>
@@ -188,8 +188,8 @@ namespace telnetia.gwcontour.model
 			set.Type = definition;
 			// The name passed to the constructor is expected back through Name.
 			Assert.Equals(set.Name,"Porosity");
-			set.XYInputUnit = CoordinateUnit.meters;
-			Assert.Equals(set.XYInputUnit,CoordinateUnit.meters);
+			set.XYInputUnit = CoordinateUnit.m;
+			Assert.Equals(set.XYInputUnit,CoordinateUnit.m);
 
 			//Test WellDataList
 			IList list = new ArrayList();
@@ -233,7 +233,7 @@ namespace telnetia.gwcontour.model
 			((WellData) set.WellDataList[10]).DataValues[0] = 10f;
 			// 10 exceeds the porosity upper bound of 1, so only index 10 should be returned.
 			Assert.Equals(set.validate().Count,1);
-			Assert.Equals(set.validate()[0],10);
+			Assert.Equals(set.validate()[0],set.WellDataList[10]);
 		}
 	}//End of Class ModelTest
 }//End of Namespace

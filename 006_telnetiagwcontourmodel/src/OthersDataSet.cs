@@ -27,14 +27,14 @@ namespace telnetia.gwcontour.model
 		}
 
 		/// <summary>
-		/// Always reports NullUnit.Null and ignores assigned values, so the unit text lives only in
+		/// Always reports NullUnit.none and ignores assigned values, so the unit text lives only in
 		/// UserDefinedUnit.
 		/// </summary>
 		public override	Object ValueUnit
 		{
 			get
 			{
-				return NullUnit.Null; 
+				return NullUnit.none; 
 			}
 			set
 			{

@@ -7,7 +7,6 @@
  */
 using System;
 using telnetia.gwcontour.infra.util;
-using telnetia.utils;
 using System.Drawing;
 
 namespace telnetia.gwcontour.model

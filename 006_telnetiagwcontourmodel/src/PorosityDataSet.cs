@@ -23,8 +23,8 @@ namespace telnetia.gwcontour.model
 		{
 			get
 			{
-				// Always returns NullUnit.Null; the setter discards its input.
-				return NullUnit.Null; 
+				// Always returns NullUnit.none; the setter discards its input.
+				return NullUnit.none; 
 			}
 			set
 			{

@@ -309,12 +309,12 @@ namespace telnetia.gwcontour.model
 			projSettings.VelocityVectorDefaultSettings = velocityVectorsSettings;
 
 			//load all units with default values
-			projSettings.DefaultConcentrationUnit = ConcentrationUnit.mg_l;
-			projSettings.DefaultConductivityUnit = HydraulicConductivityUnit.m_s;
+			projSettings.DefaultConcentrationUnit = ConcentrationUnit.mgl;
+			projSettings.DefaultConductivityUnit = HydraulicConductivityUnit.ms;
 			projSettings.DefaultHeadUnit = HeadUnit.m;
-			projSettings.DefaultVelocityUnit = VelocityUnit.m_s;
-			projSettings.DefaultTimeUnit = TimeUnit.day;
-			projSettings.DefaultCoordinateUnit = CoordinateUnit.meters;
+			projSettings.DefaultVelocityUnit = VelocityUnit.ms;
+			projSettings.DefaultTimeUnit = TimeUnit.dd;
+			projSettings.DefaultCoordinateUnit = CoordinateUnit.m;
 			//Default Control Points number = 10
 			projSettings.DefaultCtrlPtsNumber = 10;
 			//continuing seeting path line settings

@@ -52,11 +52,10 @@ namespace telnetia.library
 				return c;
 			}
 
-			else if(isIClonable(rootType))
+			else if(isIClonable(rootType) && !isIEnumerable(rootType))
 			{
-				// This test comes before the collection tests, so a type that implements
-				// ICloneable is copied by its own Clone even if it is also a list or dictionary,
-				// and that type decides how deep the copy goes.
+				// Lists, dictionaries and arrays are ICloneable too, but their Clone is shallow,
+				// so they are left to the collection branches below, which copy their elements.
 				ICloneable c_root = (ICloneable)root;
 				return c_root.Clone();
 			}
@@ -75,7 +74,7 @@ namespace telnetia.library
 				IEnumerable root_container = (IEnumerable)root;
 				// Lists and dictionaries are rebuilt through the type's parameterless constructor
 				// and filled with clones; for a dictionary both the key and the value are cloned.
-				if(isIList(rootType))
+				if(isIList(rootType) && !rootType.IsArray)
 				{
 					//array list
 					IList newArrayList = (IList)Activator.CreateInstance(rootType);

@@ -378,6 +378,8 @@ namespace telnetia.library
 				string arrayValues = ((XmlNode)arraynode.FirstChild.Attributes[0]).Value.ToString();
 				//handles the case for array of primitives
 				string[] valueStrings = arrayValues.Split(' ');
+				if(arrayType == typeof(string))
+					valueStrings = Array.ConvertAll(valueStrings, Uri.UnescapeDataString);
 
                 if(IsPrimitive( ((XmlNode) arraynode.Attributes[1]).Value ) && rank == 1)
 				{
@@ -901,7 +903,12 @@ namespace telnetia.library
 		{
 			if(elem == null)
 				return "[null]";
-			else if(elem.GetType().IsPrimitive || elem.GetType().Equals(typeof(string)))
+			else if(elem.GetType().Equals(typeof(string)))
+			{
+				// Escaped, so that spaces do not split a string and quotes do not end the attribute.
+				return Uri.EscapeDataString((string)elem);
+			}
+			else if(elem.GetType().IsPrimitive)
 			{
 				return elem.ToString();
 			}

@@ -3,6 +3,7 @@
  * default settings, each interpolation method's defaults and the default head and velocity units
  * are non-null.
  */
+using System.IO;
 using csUnit;
 using telnetia.library;
 using telnetia.gwcontour.persistence;
@@ -19,11 +20,18 @@ namespace telnetia.gwcontour.persistence.test
 		{
 		}
 
+		private string file = Path.Combine(Path.GetTempPath(), "DefaultProject.gwc");
+
+		[SetUp]
+		public void WriteDefaultProject()
+		{
+			PersistenceController.Instance.saveProject(Project.getDefaultProject(), file);
+		}
+
 		[Test]
 		public void ReadDefaultProject()
 		{
-			// The path is absolute, so the sample file must exist at exactly this location.
-			Project project =  PersistenceController.Instance.ReadProject(@"C:\GWContour\Implementation\telnetia.gwcontour.root\TestData\Persistence\DefaultProject.gwc");
+			Project project =  PersistenceController.Instance.ReadProject(file);
 
 			Assert.NotNull(project.DefaultSettings);
 			Assert.NotNull(project.DefaultSettings.BilinearDefaultSettings);

@@ -3,12 +3,14 @@
  * every data interpretation entry is non-null.
  */
 using System.Collections;
+using System.IO;
 
 using csUnit;
 using telnetia.library;
 using telnetia.gwcontour;
 using telnetia.gwcontour.persistence;
 using telnetia.gwcontour.model;
+using telnetia.gwcontour.model.test;
 
 namespace telnetia.gwcontour.persistence.test
 {
@@ -19,12 +21,24 @@ namespace telnetia.gwcontour.persistence.test
 		{
 		}
 
+		private string file = Path.Combine(Path.GetTempPath(), "ProjectName.xml");
+
+		[SetUp]
+		public void WriteTestProject()
+		{
+			Project project = Project.getDefaultProject();
+			DataSet dataSet = TestModelHelper.generateHeadDataSet();
+			project.AddDataSet(dataSet);
+			project.AddDataInterpretation(TestModelHelper.generateDataInterpretation(dataSet));
+			new ProjectsStore().saveProject(project, file);
+		}
+
 		[Test]
 		public void ReadTestProject()
 		{
 			ProjectsStore ps = new ProjectsStore();
 
-			Project readProject = ps.ReadProject(@"..\..\..\TestData\Persistence\ProjectName.xml");
+			Project readProject = ps.ReadProject(file);
 
 
 			foreach (DataSet dataSet in readProject.DataSets)
@@ -32,11 +46,10 @@ namespace telnetia.gwcontour.persistence.test
 				Assert.NotNull(dataSet);
 			}
 
-			foreach(DictionaryEntry entry in readProject.DataInterpretations)
+			Assert.Equals(1, readProject.DataInterpretations.Count);
+			foreach(DataInterpretation di in readProject.DataInterpretations)
 			{
-				// The key goes into the failure message so the entry that came back null can be
-				// identified.
-				Assert.NotNull(entry.Value, "Retrieving DataInterpretation with key " + entry.Key );
+				Assert.NotNull(di, "Retrieving DataInterpretation");
 			}
 
 		}

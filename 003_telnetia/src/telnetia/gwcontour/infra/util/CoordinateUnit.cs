@@ -20,6 +20,7 @@ namespace telnetia.gwcontour.infra.util
     /// <summary>
     /// none
     /// </summary>
-    none
+    none,
+    LATLONG
   }
 }

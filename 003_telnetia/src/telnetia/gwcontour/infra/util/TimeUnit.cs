@@ -16,6 +16,7 @@ namespace telnetia.gwcontour.infra.util
     /// <summary>
     /// months
     /// </summary>
-    mm
+    mm,
+    year
   }
 }

@@ -35,8 +35,8 @@ namespace telnetia.gwcontour.infra.util
 		static Unit() 
 		{
 			// The length must equal the number of setUnit calls below. Each call writes the slot
-			// given by its last argument, so the indices must be unique and cover 0 to 24.
-			units = new UnitStruct[25];
+			// given by its last argument, so the indices must be unique and cover 0 to 26.
+			units = new UnitStruct[27];
 			
 			setUnit(typeof(ConcentrationUnit), ConcentrationUnit.meql, "meq/l", 1, 0);
 			setUnit(typeof(ConcentrationUnit), ConcentrationUnit.mgkg, "mg/kg", 1, 1);
@@ -62,6 +62,7 @@ namespace telnetia.gwcontour.infra.util
 			setUnit(typeof(TimeUnit), TimeUnit.sec, "sec", 1.0/(60*60*24), 13);
 			setUnit(typeof(TimeUnit), TimeUnit.dd, "days", 1.0, 14);
 			setUnit(typeof(TimeUnit), TimeUnit.mm, "month", 30.40, 15);
+			setUnit(typeof(TimeUnit), TimeUnit.year, "year", 365, 25);
 			
 			setUnit(typeof(VelocityUnit), VelocityUnit.cms, "cm/s", 0.01, 16);
 			setUnit(typeof(VelocityUnit), VelocityUnit.ftday, "ft/day", 0.3048/(60*60*24), 17);
@@ -74,6 +75,8 @@ namespace telnetia.gwcontour.infra.util
 			// The none units have factor 0. Converting into them divides by zero, giving an
 			// infinite or NaN result, and converting out of them gives 0.
 			setUnit(typeof(CoordinateUnit), CoordinateUnit.none, "none", 0, 23);
+			// A degree of latitude is taken as 111320 m.
+			setUnit(typeof(CoordinateUnit), CoordinateUnit.LATLONG, "lat/long", 111320, 26);
 
 			setUnit(typeof(NullUnit), NullUnit.none, "none", 0, 24);
 

@@ -1,0 +1,141 @@
+/*
+ * The jobs of the model (006) and persistence (005) parts: the default project and its domain,
+ * components and cloned defaults, data set validation and unit conversion, and a project's save
+ * and read-back.
+ */
+using System;
+using System.IO;
+using csUnit;
+using telnetia.gwcontour.infra.util;
+using telnetia.gwcontour.model;
+using telnetia.gwcontour.model.test;
+using telnetia.gwcontour.persistence;
+
+namespace telnetia.gwcontour.test
+{
+	[TestFixture]
+	public class ModelJobsTest
+	{
+		[Test]
+		public void DefaultProjectDomainAndComponents()
+		{
+			Project project = Project.getDefaultProject();
+			project.SetProjectDomain(0, 200, 10, 110);
+			double minx, maxx, miny, maxy;
+			project.GetProjectDomain(out minx, out maxx, out miny, out maxy);
+			Assert.Equals(200.0, maxx);
+			Assert.Equals(10.0, miny);
+			try { project.SetProjectDomain(5, 5, 0, 1); throw new Exception("empty domain accepted"); }
+			catch (GWException) {}
+
+			DataSet ds = TestModelHelper.generateHeadDataSet();
+			project.AddDataSet(ds);
+			project.AddDataInterpretation(TestModelHelper.generateDataInterpretation(ds));
+			Assert.Equals(ds, project.findDataSet("Head"));
+			Assert.Equals(1, project.DataInterpretations.Count);
+			Assert.Equals(true, project.RemoveDataSet("Head"));
+			Assert.Equals(null, project.findDataSet("Head"));
+
+			bool isMinX = false, isMaxX = false, isMinY = false, isMaxY = false;
+			project.VerifyGridDomainOfBaseMap(-1, 200, 10, 120, ref isMinX, ref isMaxX, ref isMinY, ref isMaxY);
+			Assert.Equals(true, isMinX);
+			Assert.Equals(false, isMaxX);
+			Assert.Equals(false, isMinY);
+			Assert.Equals(true, isMaxY);
+		}
+
+		[Test]
+		public void DefaultsAreDeepClones()
+		{
+			Project project = Project.getDefaultProject();
+			KrigingInterpolationSettings kriging = (KrigingInterpolationSettings)project.GetDefaultInterpolationSettings(DataInterpretation.InterpolationMethods.kriging);
+			KrigingInterpolationSettings shared = (KrigingInterpolationSettings)project.DefaultSettings.KrigingDefaultSettings;
+			Assert.Equals(shared.Variograms.Count, kriging.Variograms.Count);
+			Assert.Equals(false, object.ReferenceEquals(shared.Variograms, kriging.Variograms));
+			kriging.Variograms.Clear();
+			Assert.Equals(false, shared.Variograms.Count == 0);
+			Assert.Equals(false, object.ReferenceEquals(project.DefaultSettings.ColorMapSettings, project.GetDefaultColorMapSettings()));
+			Assert.NotNull(project.GetDefaultCounotLineSettings());
+		}
+
+		private static DataSet MakeDataSet(DataSetType type, params float[] values)
+		{
+			DataSet set = new DataSet("Set", 3);
+			set.Type = type;
+			for (int i = 0; i < values.Length; i++)
+			{
+				WellData w = new WellData();
+				w.X = i;
+				w.Y = 2 * i;
+				w.addDataValue(values[i]);
+				set.AddWellData(w);
+			}
+			return set;
+		}
+
+		[Test]
+		public void ValidateByType()
+		{
+			Assert.Equals(1, MakeDataSet(new HeadDataSet(), 10, 1000, -20).validate().Count);
+			Assert.Equals(1, MakeDataSet(new HydraulicConductivityDataSet(), 0.001f, -1).validate().Count);
+			Assert.Equals(1, MakeDataSet(new ConcentrationDataSet(), 0, -0.5f).validate().Count);
+			Assert.Equals(2, MakeDataSet(new PorosityDataSet(), 0.3f, 1, 0).validate().Count);
+			Assert.Equals(0, MakeDataSet(new OthersDataSet(), -5, 5).validate().Count);
+
+			DataSet set = MakeDataSet(new HeadDataSet(), 1);
+			((WellData)set.WellDataList[0]).X = 1e16;
+			set.XYInputUnit = CoordinateUnit.m;
+			Assert.Equals(1, set.validateCoordinateX().Count);
+			Assert.Equals(0, set.validateCoordinateY().Count);
+			set.XYInputUnit = CoordinateUnit.cm;
+			Assert.Equals(0, set.validateCoordinateX().Count);
+		}
+
+		[Test]
+		public void ConvertDataSetUnits()
+		{
+			DataSet set = MakeDataSet(new HeadDataSet(), 0, 100);
+			set.ValueUnit = HeadUnit.ft;
+			set.XYInputUnit = CoordinateUnit.ft;
+			set.ConvertoDataTo(HeadUnit.m, CoordinateUnit.m);
+			WellData w = (WellData)set.WellDataList[1];
+			Assert.Equals(30.48f, (float)w.DataValues[0]);
+			Assert.Equals(0.6096, Math.Round(w.Y, 6));
+			set.ConvertoDataTo(HeadUnit.cm, CoordinateUnit.cm);
+			Assert.Equals(3048f, (float)Math.Round((float)w.DataValues[0], 2));
+			Assert.Equals(60.96, Math.Round(w.Y, 6));
+			try { set.ConvertoDataTo(ConcentrationUnit.mgl, CoordinateUnit.m); throw new Exception("wrong unit accepted"); }
+			catch (ArgumentException) {}
+		}
+
+		[Test]
+		public void SaveAndReadProject()
+		{
+			Project project = Project.getDefaultProject();
+			DataSet ds = TestModelHelper.generateHeadDataSet();
+			ds.XColumnName = "X coord";
+			ds.ValueColsNames = new string[] {"Head value"};
+			project.AddDataSet(ds);
+			DataInterpretation di = TestModelHelper.generateDataInterpretation(ds);
+			di.Name = "Head map";
+			project.AddDataInterpretation(di);
+			string file = Path.GetTempFileName();
+			PersistenceController.Instance.saveProject(project, file);
+
+			Project read = PersistenceController.Instance.ReadProject(file);
+			DataSet readSet = read.findDataSet("Head");
+			Assert.Equals("X coord", readSet.XColumnName);
+			Assert.Equals("Head value", readSet.ValueColsNames[0]);
+			Assert.Equals(ds.WellDataList.Count, readSet.WellDataList.Count);
+			for (int i = 0; i < ds.WellDataList.Count; i++)
+				Assert.Equals(ds.WellDataList[i], readSet.WellDataList[i]);
+			DataInterpretation readDi = read.findDataInterpretation("Head map");
+			Assert.Equals(23, readDi.InterpolationSetting.YNodes);
+			Assert.Equals(92.0, readDi.InterpolationSetting.MaxX);
+
+			File.WriteAllText(file, "<RootObject><not closed");
+			try { PersistenceController.Instance.ReadProject(file); throw new Exception("bad file read"); }
+			catch (PersistenceException e) { Assert.Equals(PersistenceException.PersistenceErrorCode.Read_InvXML, e.ErrorCode); }
+		}
+	}
+}
