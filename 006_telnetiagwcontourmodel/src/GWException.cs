@@ -18,7 +18,8 @@ namespace telnetia.gwcontour.model
 		public enum ExceptionType {Default,
 						Validation, 
 						Internationalization, 
-						IO
+						IO,
+						FE0005
 					};
 
 		/// <summary>

@@ -18,8 +18,8 @@ namespace telnetia.gwcontour.io
         #region Metodos
         public override telnetia.gwcontour.model.RawData Read(string fileName, string[] delimiter)
         {
-            StreamReader objReader = new StreamReader(fileName);
-            return readFromTextReader(objReader, delimiter);
+            using (StreamReader objReader = new StreamReader(fileName))
+                return readFromTextReader(objReader, delimiter);
         }
         #endregion
     }

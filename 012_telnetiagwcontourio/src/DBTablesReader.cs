@@ -6,7 +6,7 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Collections;
 
 using telnetia.gwcontour.model;

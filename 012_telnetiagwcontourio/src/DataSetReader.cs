@@ -3,7 +3,6 @@ using System.IO;
 using telnetia.gwcontour.infra.util;
 using telnetia.gwcontour.model;
 using telnetia.gwcontour.infra;
-using telnetia.gwcontour.infra.resource;
 
 namespace telnetia.gwcontour.io
 {

@@ -24,6 +24,7 @@ namespace telnetia.gwcontour.io
 
 			StreamReader objReader = new StreamReader(fileName);
 			string ssLine = objReader.ReadLine();
+			objReader.Close();
 			
 			DataGrid dg = new DataGrid();
 			SFReaderHelper readerHelper= new SFReaderHelper(dg, fileName);

@@ -113,8 +113,10 @@ namespace telnetia.gwcontour.io
 
         public RawData Read(string resource, FileType fType)
         {
-            string[] defaultDelimiter = new string[1];
+            // The text readers take the header flag from entry 4: no header line.
+            string[] defaultDelimiter = new string[5];
             defaultDelimiter[0] = " ";
+            defaultDelimiter[4] = "False";
             return this.Read(resource, defaultDelimiter, fType);
         }
 

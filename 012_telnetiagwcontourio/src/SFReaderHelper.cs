@@ -34,6 +34,21 @@ namespace telnetia.gwcontour.io
 			this.file=file;
 		}
 
+		/// <summary>
+		/// Reads the file through the grid-file component, whose events fill the DataGrid, and
+		/// returns that grid.
+		/// </summary>
+		public DataGrid read()
+		{
+			sfReader = new SFRead();
+			sfReader.OnVarInt += new ISFReadEvents_OnVarIntEventHandler(sfReader_OnVarInt);
+			sfReader.OnVarDouble += new ISFReadEvents_OnVarDoubleEventHandler(sfReader_OnVarDouble);
+			sfReader.OnVarArray += new ISFReadEvents_OnVarArrayEventHandler(sfReader_OnVarArray);
+			sfReader.OnError += new ISFReadEvents_OnErrorEventHandler(sfReader_OnError);
+			sfReader.ReadFile(file);
+			return dataGrid;
+		}
+
 		private void sfReader_OnVarArray(string varName, int elementType, int layer)
 		{
 			

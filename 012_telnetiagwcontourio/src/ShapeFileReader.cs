@@ -23,7 +23,7 @@ namespace telnetia.gwcontour.io
 		public RawData Read(string resource, string[] delimiter)
 		{
 			RawData rd = new RawData();
-			UniMapObjectClass myMap = new UniMapObjectClass();
+			UniMapObject myMap = new ManagedUniMapObject();
          
 			try
 			{

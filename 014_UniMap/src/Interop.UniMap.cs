@@ -474,7 +474,7 @@ namespace UniMap {
     [System.Runtime.InteropServices.GuidAttribute("3AB9C080-2BFA-4115-904C-92B510BD8A47")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
     [System.Runtime.InteropServices.ComImport()]
-    public class MapPointClass : IMapPoint, MapPoint {
+    public partial class MapPointClass : IMapPoint, MapPoint {
         
         [System.Runtime.InteropServices.DispIdAttribute(202)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -322,7 +322,7 @@ namespace UniMap
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("UniMap.IUniMapObjectEvents\0\0")]
     [Guid("6FCE1BD6-90AB-4E3D-BD85-FA53BEDDAFDF")]
-    public class UniMapObjectClass : IUniMapObject, UniMapObject, IUniMapObjectEvents_Event
+    public partial class UniMapObjectClass : IUniMapObject, UniMapObject, IUniMapObjectEvents_Event
     {
         /// <summary>
         /// Each Add method takes no arguments and returns the new shape as an interface wrapped by
