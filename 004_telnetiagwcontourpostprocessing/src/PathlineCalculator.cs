@@ -20,7 +20,7 @@ namespace telnetia.gwcontour.postprocessing
         /// Single component instance shared by both methods; the state set by Init is what
         /// GetPathLines works on.
         /// </summary>
-        private PaTrackClass pt;
+        private IPaTrack pt;
         /// <summary>
         /// Lower bounds for Array.CreateInstance, so every vector and matrix handed to pt starts at
         /// index 1.
@@ -34,7 +34,7 @@ namespace telnetia.gwcontour.postprocessing
 
         public PathlineCalculator()
         {
-            pt = new PaTrackClass();
+            pt = new ManagedPaTrack();
         }
 
         public void Initialize(model.Coordinates nodesCoords, float[,] kx, float[,] ky, float[,] p, float[,] h, bool[,] active)
@@ -154,14 +154,14 @@ namespace telnetia.gwcontour.postprocessing
 
                 TPLDirection dir;
 
-                // Only DOWNSTREAM traces forward; every other PathlineType value traces backward.
-                if(orientation == model.PathlineType.DOWNSTREAM)
+                // Only Forward traces forward; every other PathlineType value traces backward.
+                if(orientation == model.PathlineType.Forward)
                 {
-                    dir = TPLDirection.FORWARD;
+                    dir = TPLDirection.pldForward;
                 }
                 else
                 {
-                    dir = TPLDirection.BACKWARD;
+                    dir = TPLDirection.pldBackward;
                 }
 
                 Array output = (Array)pt.GetPathLines(ref pointsX, ref pointsY, ref t, dir);
@@ -211,11 +211,20 @@ namespace telnetia.gwcontour.postprocessing
                             // A requested time marks the current point when it lies in [previous
                             // Time, current Time), or when it equals the last sample's Time
                             // exactly; with times {10}, a previous Time 8 and a current Time 12,
-                            // the point is marked and its Time becomes 10 while X and Y stay those
-                            // of the sample.
+                            // the point is marked, its Time becomes 10 and X, Y and Length move
+                            // back to where the particle was at 10, halfway from the previous
+                            // sample; the last point keeps its place, as the path line's end.
                             if (((times[timeIndex] >= result[auxIndex - 1][count - 1].Time) && (times[timeIndex] < result[auxIndex - 1][count].Time))
                                 || ((count == result[auxIndex - 1].Length - 1) && (times[timeIndex] == result[auxIndex - 1][count].Time)))
                             {
+                                model.PathlinesCoordinates previous = result[auxIndex - 1][count - 1];
+                                double share = (times[timeIndex] - previous.Time) / (result[auxIndex - 1][count].Time - previous.Time);
+                                if (share < 1 && count < result[auxIndex - 1].Length - 1)
+                                {
+                                    result[auxIndex - 1][count].X = previous.X + share * (result[auxIndex - 1][count].X - previous.X);
+                                    result[auxIndex - 1][count].Y = previous.Y + share * (result[auxIndex - 1][count].Y - previous.Y);
+                                    result[auxIndex - 1][count].Length = previous.Length + share * (result[auxIndex - 1][count].Length - previous.Length);
+                                }
                                 result[auxIndex - 1][count].isTimeMarker = true;
                                 result[auxIndex - 1][count].Time = times[timeIndex];
                                 // Requested times are consumed in array order, at most one per
