@@ -264,6 +264,11 @@ namespace IntFrm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(24)]
         double GetValueAt([System.Runtime.InteropServices.In()] double x, [System.Runtime.InteropServices.In()] double y, [System.Runtime.InteropServices.In()] double default_value);
+        /// <summary>
+        /// The interpolator's settings: the Interpolator XML element that TranslateSettings reads.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(25)]
+        object Settings { get; set; }
     }
 
     /// <summary>
@@ -276,7 +281,7 @@ namespace IntFrm
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IntFrm.IInterpolEvents\0\0")]
-    public class InterpolClass : IInterpol, Interpol, IInterpolEvents_Event
+    public partial class InterpolClass : IInterpol, Interpol, IInterpolEvents_Event
     {
         
         /// <summary>

@@ -13,7 +13,6 @@ using System.IO;
 using System.Xml;
 using IntFrm;
 using telnetia.gwcontour.io;
-using telnetia.gwcontour.util.messange;
 using telnetia.gwcontour.model;
 using telnetia.gwcontour.infra.configuration;
 using telnetia.library;
@@ -56,7 +55,8 @@ namespace telnetia.gwcontour.interpolation
 		{
 			if(!this.disposed)
 			{
-				CloseHandle(handle);
+				if(handle != IntPtr.Zero)
+					CloseHandle(handle);
 				handle = IntPtr.Zero;
 			}
 			disposed = true;
@@ -128,15 +128,15 @@ namespace telnetia.gwcontour.interpolation
 				// the tcInterpolFile that doInterpolation asks MakeGridFile for.
 				if(settings is BilinearInterpolationSettings)
 				{
-					configurer.InputFileType= TCFileType.tcInterpolFile;
+					configurer.InputFileType= TCFileType.ftSurf6Asc;
 				}
 				else
 				{
-					configurer.InputFileType= TCFileType.tcASCFile;
+					configurer.InputFileType= TCFileType.ftASCII;
 
 				}
 				configurer.OutputFile		= settings.OutputFile;
-				configurer.OutputFileType	= TCFileType.tcInterpolFile;
+				configurer.OutputFileType	= TCFileType.ftSurf6Asc;
 
 				configurer.XMin   = settings.MinX;
 				configurer.XMax   = settings.MaxX;
@@ -323,7 +323,7 @@ namespace telnetia.gwcontour.interpolation
 			{
 				writer.write(dataInterpretation, dataInterpretation.InterpolationSetting.InputFile);
 				interpol.TranslateSettings();
-				interpol.Interpolate(ref success);
+				interpol.Interpolate(out success);
 				// Interpolate reports failure through the success flag rather than an exception,
 				// so a false flag is turned into Interpol_Err here.
 				if(!success)
@@ -345,7 +345,7 @@ namespace telnetia.gwcontour.interpolation
 				}
 				// The grid file is written with the node counts from the settings and parsed by
 				// SFReaderHelper; the DataGrid returned by read replaces the empty one passed in.
-				interpol.MakeGridFile(dataInterpretation.InterpolationSetting.OutputFile, TCFileType.tcInterpolFile,
+				interpol.MakeGridFile(dataInterpretation.InterpolationSetting.OutputFile, TCFileType.ftSurf6Asc,
 					dataInterpretation.InterpolationSetting.XNodes, dataInterpretation.InterpolationSetting.YNodes);
 				SFReaderHelper sfrh = new SFReaderHelper(result,dataInterpretation.InterpolationSetting.OutputFile);
 				result = sfrh.read();
@@ -393,16 +393,16 @@ namespace telnetia.gwcontour.interpolation
 	
 	            switch(di.Method)
 	            {
-		            case DataInterpretation.InterpolationMethods.Kriging:
+		            case DataInterpretation.InterpolationMethods.kriging:
 			            di.DataGrid = this.interpolateWithKriging(di);
 			            break;
-		            case DataInterpretation.InterpolationMethods.InvDistance:
+		            case DataInterpretation.InterpolationMethods.inverseDistance:
 			            di.DataGrid = this.interpolateWithInverseDistance(di);
 			            break;
-		            case DataInterpretation.InterpolationMethods.NaturalNeighbors:
+		            case DataInterpretation.InterpolationMethods.naturalNeighbor:
 			            di.DataGrid = this.interpolateWithNaturalNeighbor(di);
 			            break;
-		            case DataInterpretation.InterpolationMethods.Average:
+		            case DataInterpretation.InterpolationMethods.bilinear:
 			            di.DataGrid = this.interpolateWithBilinear(di);
 			            break;
 		            // An unknown method does not stop the run: the exception is kept and thrown
@@ -475,8 +475,8 @@ namespace telnetia.gwcontour.interpolation
 		public DataGrid interpolateWithKriging(DataInterpretation dataInterpretation)
 		{
 			
-			IInterpol interpol = new InterpolClass();
-			interpol.CreateInterpolator(TCIntType.itOrdinaryKriging,TCSettType.stAutomatic);
+			IInterpol interpol = new ManagedInterpol();
+			interpol.CreateInterpolator(TCIntType.itKriging,TCSettType.stXml);
 
 			/*
 			 * ajuste o raio de busca de acordo com os pontos de controle...
@@ -520,8 +520,8 @@ namespace telnetia.gwcontour.interpolation
 		
 		public DataGrid interpolateWithInverseDistance(DataInterpretation dataInterpretation)
 		{
-			IInterpol interpol = new InterpolClass();
-			interpol.CreateInterpolator(TCIntType.itInverseDistance,TCSettType.stAutomatic);
+			IInterpol interpol = new ManagedInterpol();
+			interpol.CreateInterpolator(TCIntType.itInvDist,TCSettType.stXml);
 			// Inverse distance and natural neighbour both write their input with
 			// SimpleDataSetWriter.
 			DataSetWriter strategy = new SimpleDataSetWriter();
@@ -536,8 +536,8 @@ namespace telnetia.gwcontour.interpolation
 
 		public DataGrid interpolateWithBilinear(DataInterpretation dataInterpretation)
 		{
-			IInterpol interpol = new InterpolClass();
-			interpol.CreateInterpolator(TCIntType.itBilinear,TCSettType.stAutomatic);
+			IInterpol interpol = new ManagedInterpol();
+			interpol.CreateInterpolator(TCIntType.itBL,TCSettType.stXml);
 			// Unlike the other writers, the bilinear writer receives the interpolation settings
 			// when it is created.
 			DataSetWriter strategy = new BilinearDataSetWriter(dataInterpretation.InterpolationSetting);
@@ -551,8 +551,8 @@ namespace telnetia.gwcontour.interpolation
 		
 		public DataGrid interpolateWithNaturalNeighbor(DataInterpretation dataInterpretation)
 		{
-			IInterpol interpol = new InterpolClass();
-			interpol.CreateInterpolator(TCIntType.itNaturalNeighbor,TCSettType.stAutomatic);
+			IInterpol interpol = new ManagedInterpol();
+			interpol.CreateInterpolator(TCIntType.itNN,TCSettType.stXml);
 			DataSetWriter strategy = new SimpleDataSetWriter();
 			
 			InterpolatorConfigurer configurer= new NaturalNeighborInterpolatorConfigurer();

@@ -6,7 +6,6 @@
  * as the exception passes through them. ParamName and ConfigurationFile are fixed at construction.
  */
 using System;
-using telnetia.gwcontour.util.messange;
 using telnetia.gwcontour.model;
 
 namespace telnetia.gwcontour.interpolation

@@ -219,9 +219,9 @@ namespace telnetia.gwcontour.interpolation
 		{
 			switch(fType)
 			{
-				case TCFileType.tcASCFile:
+				case TCFileType.ftASCII:
 					return "0";
-				case TCFileType.tcInterpolFile:
+				case TCFileType.ftSurf6Asc:
 					return "1";
 				default:
 					throw new GWException("interpolation.invalidFileType");
@@ -233,9 +233,9 @@ namespace telnetia.gwcontour.interpolation
 			switch(str)
 			{
 				case "0":
-					return TCFileType.tcASCFile;
+					return TCFileType.ftASCII;
 				case "1":
-					return TCFileType.tcInterpolFile;
+					return TCFileType.ftSurf6Asc;
 				default:
 					throw new GWException("interpolation.invalidStringType");
 			}

@@ -259,14 +259,14 @@ namespace telnetia.gwcontour.interpolation
                 switch (this.getItem("0040"))
                 {
                     case "0":
-                        return telnetia.gwcontour.model.KrigingTypes.ORDINARY;
+                        return telnetia.gwcontour.model.KrigingTypes.Ordinary;
                         
                     case "1":
-                        return telnetia.gwcontour.model.KrigingTypes.SIMPLE;
+                        return telnetia.gwcontour.model.KrigingTypes.Stationary;
                     case "2":
-                        return telnetia.gwcontour.model.KrigingTypes.LINEAR_DRIFT;
+                        return telnetia.gwcontour.model.KrigingTypes.Nonstationary;
                     case "3":
-                        return telnetia.gwcontour.model.KrigingTypes.ADVANCED_DRIFT;
+                        return telnetia.gwcontour.model.KrigingTypes.ExternalDrift;
                         
                     default:
                         throw new ArgumentOutOfRangeException("kriging type", "Invalid kriging type on paramenter file!");
@@ -280,16 +280,16 @@ namespace telnetia.gwcontour.interpolation
                 // outside these four members leaves the item unchanged.
                 switch (value)
                 {
-                    case telnetia.gwcontour.model.KrigingTypes.ORDINARY:
+                    case telnetia.gwcontour.model.KrigingTypes.Ordinary:
                         this.setItem("0", "0040");
                         break;
-                    case telnetia.gwcontour.model.KrigingTypes.SIMPLE:
+                    case telnetia.gwcontour.model.KrigingTypes.Stationary:
                         this.setItem("1", "0040");
                         break;
-                    case telnetia.gwcontour.model.KrigingTypes.LINEAR_DRIFT:
+                    case telnetia.gwcontour.model.KrigingTypes.Nonstationary:
                         this.setItem("2", "0040");
                         break;
-                    case telnetia.gwcontour.model.KrigingTypes.ADVANCED_DRIFT:
+                    case telnetia.gwcontour.model.KrigingTypes.ExternalDrift:
                         this.setItem("3", "0040");
                         break;
                         
@@ -443,10 +443,10 @@ namespace telnetia.gwcontour.interpolation
                 switch (this.getItem("0042"))
                 {
                     case "0":
-                        return telnetia.gwcontour.model.KrigingEstimateTypes.INTERVAL;
+                        return telnetia.gwcontour.model.KrigingEstimateTypes.variable;
                         
                     case "1":
-                        return telnetia.gwcontour.model.KrigingEstimateTypes.CLASS;
+                        return telnetia.gwcontour.model.KrigingEstimateTypes.trend;
                         
                     default:
                         throw new ArgumentOutOfRangeException("krigingEstimeteType", "Invalid kriging estimate type read from paramenter file!");
@@ -459,11 +459,11 @@ namespace telnetia.gwcontour.interpolation
                 // A value other than the two listed members writes nothing.
                 switch (value)
                 {
-                    case telnetia.gwcontour.model.KrigingEstimateTypes.INTERVAL:
+                    case telnetia.gwcontour.model.KrigingEstimateTypes.variable:
                         
                         this.setItem("0", "0042");
                         break;
-                    case telnetia.gwcontour.model.KrigingEstimateTypes.CLASS:
+                    case telnetia.gwcontour.model.KrigingEstimateTypes.trend:
                         this.setItem("1", "0042");
                         break;
                         
@@ -554,19 +554,19 @@ namespace telnetia.gwcontour.interpolation
             // VariogramModel writes with one converter and reads with the other.
             switch (model)
             {
-                case telnetia.gwcontour.model.Variogram.VariogramModels.SPHYERICAL:
+                case telnetia.gwcontour.model.Variogram.VariogramModels.Spherical:
                     return "1";
 
-                case telnetia.gwcontour.model.Variogram.VariogramModels.EXPONENTIAL:
+                case telnetia.gwcontour.model.Variogram.VariogramModels.Exponential:
                     return "2";
 
-                case telnetia.gwcontour.model.Variogram.VariogramModels.LINEAR:
+                case telnetia.gwcontour.model.Variogram.VariogramModels.Power:
                     return "3";
 
-                case telnetia.gwcontour.model.Variogram.VariogramModels.LOGRITHMIC:
+                case telnetia.gwcontour.model.Variogram.VariogramModels.HoleEffect:
                     return "4";
 
-                case telnetia.gwcontour.model.Variogram.VariogramModels.GAUSSIAN:
+                case telnetia.gwcontour.model.Variogram.VariogramModels.Gaussian:
                     return "5";
 
                 default:
@@ -590,18 +590,18 @@ namespace telnetia.gwcontour.interpolation
             switch (model)
             {
                 case "1":
-                    return telnetia.gwcontour.model.Variogram.VariogramModels.SPHYERICAL;
+                    return telnetia.gwcontour.model.Variogram.VariogramModels.Spherical;
 
                 case "2":
-                    return telnetia.gwcontour.model.Variogram.VariogramModels.EXPONENTIAL;
+                    return telnetia.gwcontour.model.Variogram.VariogramModels.Exponential;
 
                 case "3":
-                    return telnetia.gwcontour.model.Variogram.VariogramModels.LINEAR;
+                    return telnetia.gwcontour.model.Variogram.VariogramModels.Power;
 
                 case "4":
-                    return telnetia.gwcontour.model.Variogram.VariogramModels.LOGRITHMIC;
+                    return telnetia.gwcontour.model.Variogram.VariogramModels.HoleEffect;
                 case "5":
-                    return telnetia.gwcontour.model.Variogram.VariogramModels.GAUSSIAN;
+                    return telnetia.gwcontour.model.Variogram.VariogramModels.Gaussian;
                 default:
                     throw new ArgumentOutOfRangeException("VariogramModel", "Invalid semi variogram model numbger to be converted");
                     

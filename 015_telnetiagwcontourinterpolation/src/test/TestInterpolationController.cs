@@ -20,19 +20,41 @@ namespace telnetia.gwcontour.interpolation.test
 		InterpolationController controller = InterpolationController.Instance;
 		
 		
+		/// <summary>
+		/// Gives the interpretation settings of the method's own type, with the helper's window and
+		/// node counts, a name and the files the engine reads and writes.
+		/// </summary>
+		private static DataInterpretation Prepare(DataInterpretation d, InterpolationSettings settings)
+		{
+			settings.MinX = d.InterpolationSetting.MinX;
+			settings.MaxX = d.InterpolationSetting.MaxX;
+			settings.MinY = d.InterpolationSetting.MinY;
+			settings.MaxY = d.InterpolationSetting.MaxY;
+			settings.XNodes = d.InterpolationSetting.XNodes;
+			settings.YNodes = d.InterpolationSetting.YNodes;
+			settings.InputFile = System.IO.Path.GetTempFileName();
+			settings.OutputFile = System.IO.Path.GetTempFileName();
+			d.InterpolationSetting = settings;
+			d.Name = settings.GetType().Name;
+			return d;
+		}
+
 		[Test]
 		public void InterpolateWithKriging()
 		{		
-			DataInterpretation d = TestModelHelper.generateDataInterpretation(TestModelHelper.generateHeadDataSet());
+			DataInterpretation d = Prepare(TestModelHelper.generateDataInterpretation(TestModelHelper.generateHeadDataSet()),
+				KrigingInterpolationSettings.getDefaultInterpolationSettings());
 			
-			controller.interpolateWithKriging(d);
+			Assert.NotNull(controller.interpolateWithKriging(d));
 			
 		}
+		[Test]
 		public void InterpolateWithInverseDistance()
 		{		
-			DataInterpretation d = TestModelHelper.generateDataInterpretation(TestModelHelper.Inverse_Distance_generateHeadDataSet());
+			DataInterpretation d = Prepare(TestModelHelper.generateDataInterpretation(TestModelHelper.Inverse_Distance_generateHeadDataSet()),
+				InverseDistanceInterpolationSettings.getDefaultInterpolationSettings());
 			
-			controller.interpolateWithInverseDistance(d);
+			Assert.NotNull(controller.interpolateWithInverseDistance(d));
 			
 		}
 		
