@@ -20,7 +20,7 @@ namespace IChartX
     [GuidAttribute("B3ADFCEB-A63A-4694-A1D1-D66F326F2134")]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
-    public interface IChartXInt
+    public partial interface IChartXInt
     {
         
         /// <summary>

@@ -39,7 +39,7 @@ namespace AxIChartX
                 // Delegate.Combine returns the other operand when one side is null, so the first
                 // subscription simply becomes the chain; adding the same handler twice makes it
                 // run twice.
-                this.m = ((IChartXEvents_OnCanResizeEventHandler)(System.Delegate.Combine(this.m, value)));
+                this.canResizeHandler = ((IChartXEvents_OnCanResizeEventHandler)(System.Delegate.Combine(this.canResizeHandler, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
@@ -47,7 +47,7 @@ namespace AxIChartX
                 // Delegate.Remove drops the last occurrence of the handler and returns the chain
                 // unchanged if it is absent; removing the only handler leaves null, which is why
                 // any raising code must check for null before invoking.
-                this.m = ((IChartXEvents_OnCanResizeEventHandler)(System.Delegate.Remove(this.m, value)));
+                this.canResizeHandler = ((IChartXEvents_OnCanResizeEventHandler)(System.Delegate.Remove(this.canResizeHandler, value)));
             }
         }
         
@@ -60,12 +60,12 @@ namespace AxIChartX
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.n = ((IChartXEvents_OnZoomEndedEventHandler)(System.Delegate.Combine(this.n, value)));
+                this.zoomEndedHandler = ((IChartXEvents_OnZoomEndedEventHandler)(System.Delegate.Combine(this.zoomEndedHandler, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.n = ((IChartXEvents_OnZoomEndedEventHandler)(System.Delegate.Remove(this.n, value)));
+                this.zoomEndedHandler = ((IChartXEvents_OnZoomEndedEventHandler)(System.Delegate.Remove(this.zoomEndedHandler, value)));
             }
         }
         
@@ -78,12 +78,12 @@ namespace AxIChartX
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.o = ((System.EventHandler)(System.Delegate.Combine(this.o, value)));
+                this.fifthNotifyHandler = ((System.EventHandler)(System.Delegate.Combine(this.fifthNotifyHandler, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.o = ((System.EventHandler)(System.Delegate.Remove(this.o, value)));
+                this.fifthNotifyHandler = ((System.EventHandler)(System.Delegate.Remove(this.fifthNotifyHandler, value)));
             }
         }
         
@@ -480,7 +480,7 @@ namespace AxIChartX
             }
             // Conversion happens only on the way out; no setter in this class accepts a Color, so
             // the decoded value cannot be passed back without re-encoding.
-            return AxHost.GetColorFromOleColor(this.ocx.SeriesGetMarkersPenColor());
+            return GetColorFromOleColor(this.ocx.SeriesGetMarkersPenColor());
         }
         
         public virtual Color SeriesGetMarkersColor()
@@ -489,7 +489,7 @@ namespace AxIChartX
             {
                 throw new AxHost.InvalidActiveXStateException("SeriesGetMarkersColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return AxHost.GetColorFromOleColor(this.ocx.SeriesGetMarkersColor());
+            return GetColorFromOleColor(this.ocx.SeriesGetMarkersColor());
         }
         
         /// <summary>
@@ -545,7 +545,7 @@ namespace AxIChartX
             {
                 throw new AxHost.InvalidActiveXStateException("SeriesGetColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return AxHost.GetColorFromOleColor(this.ocx.SeriesGetColor());
+            return GetColorFromOleColor(this.ocx.SeriesGetColor());
         }
         
         public virtual bool SeriesGetVisible()
@@ -654,7 +654,7 @@ namespace AxIChartX
             {
                 throw new AxHost.InvalidActiveXStateException("DXFGetLayerColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return AxHost.GetColorFromOleColor(this.ocx.DXFGetLayerColor(aLayerName));
+            return GetColorFromOleColor(this.ocx.DXFGetLayerColor(aLayerName));
         }
         
         /// <summary>

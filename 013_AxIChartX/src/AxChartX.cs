@@ -68,6 +68,9 @@ namespace AxIChartX
 			// Registers AboutBox as the delegate AxHost invokes when it is asked to show the
 			// control's about box, for example through ShowAboutBox.
 			SetAboutBoxDelegate( new AxHost.AboutBoxDelegate(AboutBox) );
+			// Until an ActiveX control is attached (never, where none can be hosted), calls go to
+			// the stand-in.
+			ocx = new ChartXStandIn();
 		}
 
 		/// <summary>
@@ -169,7 +172,7 @@ namespace AxIChartX
 				}
 				// The raw value is cast to UInt32 before GetColorFromOleColor converts it to a
 				// Color. There is no setter, so this colour can only be read here.
-				return AxHost.GetColorFromOleColor((System.UInt32)ocx.FreeColor);
+				return GetColorFromOleColor((System.UInt32)ocx.FreeColor);
 			}
 		}
 
@@ -229,7 +232,7 @@ namespace AxIChartX
 				// OLE_COLOR into a Color, and the setter turns a Color back with
 				// GetOleColorFromColor. A value that is set and then read back therefore passes
 				// through both conversions.
-				return AxHost.GetColorFromOleColor((System.UInt32)ocx.Color);
+				return GetColorFromOleColor((System.UInt32)ocx.Color);
 			}
 			set
 			{
@@ -237,7 +240,7 @@ namespace AxIChartX
 				{
 					throw new AxHost.InvalidActiveXStateException("Color", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Color = AxHost.GetOleColorFromColor(value);
+				ocx.Color = GetOleColorFromColor(value);
 			}
 		}
 		
@@ -255,7 +258,7 @@ namespace AxIChartX
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return AxHost.GetColorFromOleColor((System.UInt32)ocx.BackColor);
+				return GetColorFromOleColor((System.UInt32)ocx.BackColor);
 			}
 			set
 			{
@@ -263,7 +266,7 @@ namespace AxIChartX
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlBackColor", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.BackColor = AxHost.GetOleColorFromColor(value);
+				ocx.BackColor = GetOleColorFromColor(value);
 			}
 		}
 
@@ -811,7 +814,7 @@ namespace AxIChartX
 				// inherited Font is returned instead of throwing.
 				if (ocx != null && PropsValid())
 				{
-					return AxHost.GetFontFromIFont(ocx.Font);
+					return AxHost.GetFontFromIFont(ocx.get_Font());
 				}
 				else
 				{

@@ -268,24 +268,24 @@ namespace AxIChartX {
         }
         
         /// <summary>
-        /// The multicaster calls this with the host as sender. Nothing happens unless a is
+        /// The multicaster calls this with the host as sender. Nothing happens unless mouseDownHandler is
         /// non-null, so a mouse-down with no subscriber is dropped without error.
         /// </summary>
         internal void RaiseOnOnMouseDown(object sender, IChartXEvents_OnMouseDownEvent e) {
-            if ((this.a != null)) {
-                this.a(sender, e);
+            if ((this.mouseDownHandler != null)) {
+                this.mouseDownHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseUp(object sender, IChartXEvents_OnMouseUpEvent e) {
-            if ((this.b != null)) {
-                this.b(sender, e);
+            if ((this.mouseUpHandler != null)) {
+                this.mouseUpHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseMove(object sender, IChartXEvents_OnMouseMoveEvent e) {
-            if ((this.c != null)) {
-                this.c(sender, e);
+            if ((this.mouseMoveHandler != null)) {
+                this.mouseMoveHandler(sender, e);
             }
         }
         
@@ -294,20 +294,20 @@ namespace AxIChartX {
         /// reads that value back after this returns and passes it to the control.
         /// </summary>
         internal void RaiseOnOnSeriesMouseUp(object sender, IChartXEvents_OnSeriesMouseUpEvent e) {
-            if ((this.d != null)) {
-                this.d(sender, e);
+            if ((this.seriesMouseUpHandler != null)) {
+                this.seriesMouseUpHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnSeriesMouseDown(object sender, IChartXEvents_OnSeriesMouseDownEvent e) {
-            if ((this.f != null)) {
-                this.f(sender, e);
+            if ((this.seriesMouseDownHandler != null)) {
+                this.seriesMouseDownHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnSeriesMouseMove(object sender, IChartXEvents_OnSeriesMouseMoveEvent e) {
-            if ((this.g != null)) {
-                this.g(sender, e);
+            if ((this.seriesMouseMoveHandler != null)) {
+                this.seriesMouseMoveHandler(sender, e);
             }
         }
         
@@ -316,20 +316,20 @@ namespace AxIChartX {
         /// send anything to the control through it.
         /// </summary>
         internal void RaiseOnOnAfterDraw(object sender, System.EventArgs e) {
-            if ((this.h != null)) {
-                this.h(sender, e);
+            if ((this.firstNotifyHandler != null)) {
+                this.firstNotifyHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnResize(object sender, System.EventArgs e) {
-            if ((this.i != null)) {
-                this.i(sender, e);
+            if ((this.secondNotifyHandler != null)) {
+                this.secondNotifyHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnDblClick(object sender, System.EventArgs e) {
-            if ((this.j != null)) {
-                this.j(sender, e);
+            if ((this.thirdNotifyHandler != null)) {
+                this.thirdNotifyHandler(sender, e);
             }
         }
         
@@ -338,14 +338,14 @@ namespace AxIChartX {
         /// adjust them by assigning the fields.
         /// </summary>
         internal void RaiseOnOnConstrainedResize(object sender, IChartXEvents_OnConstrainedResizeEvent e) {
-            if ((this.k != null)) {
-                this.k(sender, e);
+            if ((this.constrainedResizeHandler != null)) {
+                this.constrainedResizeHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnClick(object sender, System.EventArgs e) {
-            if ((this.l != null)) {
-                this.l(sender, e);
+            if ((this.fourthNotifyHandler != null)) {
+                this.fourthNotifyHandler(sender, e);
             }
         }
         
@@ -354,8 +354,8 @@ namespace AxIChartX {
         /// three back to the control's by-reference parameters.
         /// </summary>
         internal void RaiseOnOnCanResize(object sender, IChartXEvents_OnCanResizeEvent e) {
-            if ((this.m != null)) {
-                this.m(sender, e);
+            if ((this.canResizeHandler != null)) {
+                this.canResizeHandler(sender, e);
             }
         }
         
@@ -364,17 +364,17 @@ namespace AxIChartX {
         /// back.
         /// </summary>
         internal void RaiseOnOnZoomEnded(object sender, IChartXEvents_OnZoomEndedEvent e) {
-            if ((this.n != null)) {
-                this.n(sender, e);
+            if ((this.zoomEndedHandler != null)) {
+                this.zoomEndedHandler(sender, e);
             }
         }
         
         /// <summary>
-        /// Raised from OnChange with a fresh EventArgs. Nothing happens unless o is non-null.
+        /// Raised from OnChange with a fresh EventArgs. Nothing happens unless fifthNotifyHandler is non-null.
         /// </summary>
         internal void RaiseOnOnChange(object sender, System.EventArgs e) {
-            if ((this.o != null)) {
-                this.o(sender, e);
+            if ((this.fifthNotifyHandler != null)) {
+                this.fifthNotifyHandler(sender, e);
             }
         }
     }

@@ -322,7 +322,7 @@ namespace AxIChartX
                 }
                 // The OLE value keeps red in the low byte. A stored value of 0x0000FF therefore
                 // reads back as red, and 0xFF0000 reads back as blue.
-                return AxHost.GetColorFromOleColor(this.ocx.XAxisGridColor);
+                return GetColorFromOleColor(this.ocx.XAxisGridColor);
             }
             set
             {
@@ -333,7 +333,7 @@ namespace AxIChartX
                 // Only red, green and blue survive the conversion, so alpha is dropped.
                 // Color.FromArgb(128, 255, 0, 0) is stored as 0x0000FF and reads back as opaque
                 // red.
-                this.ocx.XAxisGridColor = AxHost.GetOleColorFromColor(value);
+                this.ocx.XAxisGridColor = GetOleColorFromColor(value);
             }
         }
 
@@ -350,7 +350,7 @@ namespace AxIChartX
                 {
                     throw new AxHost.InvalidActiveXStateException("YAxisGridColor", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return AxHost.GetColorFromOleColor(this.ocx.YAxisGridColor);
+                return GetColorFromOleColor(this.ocx.YAxisGridColor);
             }
             set
             {
@@ -358,7 +358,7 @@ namespace AxIChartX
                 {
                     throw new AxHost.InvalidActiveXStateException("YAxisGridColor", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.YAxisGridColor = AxHost.GetOleColorFromColor(value);
+                this.ocx.YAxisGridColor = GetOleColorFromColor(value);
             }
         }
 

@@ -233,7 +233,7 @@ namespace AxIChartX {
             height = 0;
             // Under COM interop the ref arguments are marshalled in and out, and this is how the
             // control's values reach the caller's out variables.
-            this.ocx.GetGraphRect(ref left, ref top, ref width, ref height);
+            this.ocx.GetGraphRect(out left, out top, out width, out height);
         }
 
         /// <summary>
@@ -260,7 +260,7 @@ namespace AxIChartX {
             top = 0;
             width = 0;
             height = 0;
-            this.ocx.GetPlotRect(ref left, ref top, ref width, ref height);
+            this.ocx.GetPlotRect(out left, out top, out width, out height);
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace AxIChartX {
             }
             // The control's value is cast to uint and turned into a Color through its OLE color
             // bytes. For example, 0x00FF00 becomes a Color with red 0, green 255 and blue 0.
-            return System.Windows.Forms.AxHost.GetColorFromOleColor(((uint)(this.ocx.SeriesGetPointColor(aIndex))));
+            return GetColorFromOleColor(((uint)(this.ocx.SeriesGetPointColor(aIndex))));
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace AxIChartX {
             // unwritten, the caller sees (0, 0).
             aX = 0;
             aY = 0;
-            this.ocx.SeriesGetPointsValue(aIndex, ref aX, ref aY);
+            this.ocx.SeriesGetPointsValue(aIndex, out aX, out aY);
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ namespace AxIChartX {
             aYmin = 0;
             aXmax = 0;
             aYmax = 0;
-            this.ocx.SeriesGetMinMax(ref aXmin, ref aYmin, ref aXmax, ref aYmax);
+            this.ocx.SeriesGetMinMax(out aXmin, out aYmin, out aXmax, out aYmax);
         }
 
         /// <summary>
@@ -599,7 +599,7 @@ namespace AxIChartX {
             aYmin = 0;
             aXmax = 0;
             aYmax = 0;
-            this.ocx.GetMinMax(ref aXmin, ref aYmin, ref aXmax, ref aYmax);
+            this.ocx.GetMinMax(out aXmin, out aYmin, out aXmax, out aYmax);
         }
 
         /// <summary>
