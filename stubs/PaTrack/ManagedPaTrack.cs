@@ -4,8 +4,8 @@
  * conductivity in X and Y, porosity, head and active flags. GetPathLines traces each particle
  * forward or backward through the seepage velocity v = -K grad(h) / porosity, with head, K and
  * porosity interpolated bilinearly inside each cell, until the last of the given times, the edge
- * of the grid, a cell with an inactive corner node or a stagnation point. Each path line comes back
- * as a 1-based double[4, points] array of rows X, Y, time and cumulative length.
+ * of the grid, a cell with an inactive corner node, or a stagnation point or sink. Each path line
+ * comes back as a 1-based double[4, points] array of rows X, Y, time and cumulative length.
  */
 using System;
 using System.Collections.Generic;
@@ -50,12 +50,15 @@ namespace PaTrackX
             for (int j = 1; j < ys.Length; j++) step = Math.Min(step, (ys[j] - ys[j - 1]) / 10);
 
             List<double[]> points = new List<double[]>();
-            double t = 0, length = 0, vx, vy;
+            double t = 0, length = 0, vx, vy, lastVx = 0, lastVy = 0;
             points.Add(new double[] {x, y, t, length});
             while (t < timeLimit && points.Count < 1000000 && Velocity(x, y, out vx, out vy))
             {
                 double speed = Math.Sqrt(vx * vx + vy * vy);
-                if (speed == 0) break;
+                // A velocity that turns back marks a sink or stagnation point: the particle stays.
+                if (speed == 0 || vx * lastVx + vy * lastVy < 0) break;
+                lastVx = vx;
+                lastVy = vy;
                 double dt = Math.Min(step / speed, timeLimit - t);
                 double mx, my;
                 if (Velocity(x + sign * vx * dt / 2, y + sign * vy * dt / 2, out mx, out my))
