@@ -21,6 +21,7 @@ using System.Drawing.Printing;
 using System.Resources;
 
 using shapeeditor.internationalization;
+using GWException = telnetia.gwcontour.model.GWException;
 
 namespace Reporter
 {

@@ -2,9 +2,7 @@
  * Declares one delegate type whose handlers take a string and return nothing.
  */
 using Print;
-using Shapes.ShapeEditor;
 using System.Windows.Forms;
-using telnetia.Library.ForClauses;
 
 namespace Reporter
 {

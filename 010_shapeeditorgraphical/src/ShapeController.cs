@@ -49,6 +49,18 @@ namespace shapeeditor.graphical
 		private ArrayList ClipBoardComponent = null;
 		private double zoom;
 
+		public ShapeController()
+		{
+			components = new ArrayList();
+			templatesComponents = new ArrayList();
+		}
+
+		/// <summary>The region shapes are kept in: the editor's client area, in pixels.</summary>
+		public void Resize(int width, int height)
+		{
+			drawRegion = new Rectangle(0, 0, width, height);
+		}
+
 		public double Zoom
 		{
 			set{zoom = value;}

@@ -13,9 +13,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.ApplicationBlocks.ExceptionManagement;
 using shapeeditor.model;
 using shapeeditor.internationalization;
+using telnetia.gwcontour.model;
 
 
 namespace shapeeditor.graphical 
