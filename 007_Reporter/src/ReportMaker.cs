@@ -782,6 +782,7 @@ namespace Reporter
             this.mnuSelectAll.ShowShortcut = ((bool)(resources.GetObject("mnuSelectAll.ShowShortcut")));
             this.mnuSelectAll.Text = resources.GetString("mnuSelectAll.Text");
             this.mnuSelectAll.Visible = ((bool)(resources.GetObject("mnuSelectAll.Visible")));
+            this.mnuSelectAll.Click += new System.EventHandler(this.mnuSelectAll_Click);
             // 
             // mnuReport
             // 
@@ -2226,9 +2227,10 @@ namespace Reporter
 		/// <summary>
 		/// Reads a saved Report, clears the window and rebuilds one tab per stored page, then
 		/// attaches template shapes according to Type. Errors are published as ErrorOpeningReport
-		/// and not rethrown, so callers carry on after a failed open.
+		/// and not rethrown, so callers carry on after a failed open; it returns whether the file
+		/// was opened.
 		/// </summary>
-		private void OpenReport(string fileName)
+		private bool OpenReport(string fileName)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			try
@@ -2296,10 +2298,12 @@ namespace Reporter
                 }
                 
                 FormTitleName();
+                return true;
             }
             catch (Exception ex)
             {
                 MessagePublisher.publishError("ErrorOpeningReport", ex.Message);
+                return false;
             }
             finally
             {
@@ -2581,7 +2585,7 @@ namespace Reporter
                 tabControlShapeEditor.TabPages.Add(newTabPage);
                 // CloseCurrentReport reset pageCounter to 1, so the nth loaded page gets tab index
                 // n-1 and becomes the selected tab.
-                tabControlShapeEditor.SelectedIndex = pageCounter - 1;
+                tabControlShapeEditor.SelectedIndex = tabControlShapeEditor.TabCount - 1;
                 pageCounter++;
                 this.FormTitleName();
             }
@@ -2627,7 +2631,7 @@ namespace Reporter
 
                 newTabPage.Controls.Add(shapeEditor);
                 tabControlShapeEditor.TabPages.Add(newTabPage);
-                tabControlShapeEditor.SelectedIndex = pageCounter - 1;
+                tabControlShapeEditor.SelectedIndex = tabControlShapeEditor.TabCount - 1;
                 pageCounter++;
                 this.FormTitleName();
             }
@@ -3101,10 +3105,10 @@ namespace Reporter
                     try
                     {
 						ChangeMenuAndButtonEnable(true);
-                        OpenReport(dialog.FileName);
                         // Sets ReportName even in modes where OpenReport does not, so Save writes
-                        // back to the file that was opened.
-                        ReportName = dialog.FileName;
+                        // back to the file that was opened; a failed open keeps the old name.
+                        if (OpenReport(dialog.FileName))
+                            ReportName = dialog.FileName;
                         FormTitleName();
                     }
                     catch (Exception)
@@ -3197,9 +3201,9 @@ namespace Reporter
 
 		private void menuItem11_Click(object sender, System.EventArgs e)
 		{
-			// Empties the selected page's selection before PrintReport renders it. Unlike the
+			// Clears the selected page's selection before PrintReport renders it. Unlike the
 			// print button, this path has no local error handling.
-			GetSelectedShapeEditor().controller.SelectedComponent = new ArrayList();
+			GetSelectedShapeEditor().controller.SelectedComponent = null;
             this.PrintReport();	
         }
 
@@ -3619,11 +3623,28 @@ namespace Reporter
 		    }
 		}
 
+		/// <summary>
+		/// Selects every shape of the selected page.
+		/// </summary>
+		private void mnuSelectAll_Click(object sender, EventArgs e)
+		{
+		    try
+		    {
+                ShapeEditor shapeEditor = GetSelectedShapeEditor();
+                shapeEditor.controller.SelectedComponent = shapeEditor.ShapeList.Count == 0 ? null : new ArrayList(shapeEditor.ShapeList);
+                shapeEditor.Refresh();
+            }
+		    catch (Exception exception)
+		    {
+                MessagePublisher.publish(new GWException("ErrorSelectAll", exception.Message, exception));
+		    }
+		}
+
 		private void mnuCopy_Click(object sender, EventArgs e)
 		{
 		    try
 		    {
-                KeyEventArgs arg = new KeyEventArgs(Keys.C);
+                KeyEventArgs arg = new KeyEventArgs(Keys.C | Keys.Control);
                 GetSelectedShapeEditor().ShapeOnkeyDown(arg);
             }
 		    catch (Exception exception)
@@ -3647,7 +3668,7 @@ namespace Reporter
 		{
 		    try
 		    {
-                KeyEventArgs arg = new KeyEventArgs(Keys.V);
+                KeyEventArgs arg = new KeyEventArgs(Keys.V | Keys.Control);
                 // Paste regular objects
                 if (GetSelectedShapeEditor().CopyShape == null)
                 {
@@ -3675,7 +3696,7 @@ namespace Reporter
 		{
 		    try
 		    {
-                KeyEventArgs arg = new KeyEventArgs(Keys.X);
+                KeyEventArgs arg = new KeyEventArgs(Keys.X | Keys.Control);
                 GetSelectedShapeEditor().ShapeOnkeyDown(arg);
             }
 		    catch (Exception exception)
@@ -3938,10 +3959,7 @@ namespace Reporter
                     }
                     else
                     {
-                        if (GetSelectedShapeEditor().CopyShape != null)
-                        {
-                            shapeEditor.ShapeOnkeyDown(e);
-                        }
+                        shapeEditor.ShapeOnkeyDown(e);
                     }
 
                 }

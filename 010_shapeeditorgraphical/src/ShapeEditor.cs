@@ -573,7 +573,7 @@ namespace shapeeditor.graphical
 			try
 			{				
 				this.menuItemAddText.Enabled = false;
-				this.menuItem2.Enabled = true;
+				this.menuItem2.Enabled = this.controller.SelectComponent(0) is TextShape;
 				this.menuItemProperties.Enabled = true;
 				if(this.controller.SelectComponent(0) is TextShape)
 				{
@@ -829,6 +829,10 @@ namespace shapeeditor.graphical
 		}
 
 		public void Clear(){
+			this.controller.DeleteAll();
+			this.controller.SelectedComponent = null;
+			this.Modified = true;
+			this.Refresh();
 		}
 
 		public void RemoveTemplateShapes()
@@ -1111,6 +1115,7 @@ namespace shapeeditor.graphical
 			
 			try
 			{
+				this.CtrlPressed = key.Control;
 				switch(key.KeyCode)
 				{
 					case Keys.Delete:
@@ -1322,7 +1327,7 @@ namespace shapeeditor.graphical
 							this.DefaultConfigurationChanged(editorStyleDialog.Configuration);
 						}
 					}                       
-					else{
+					else if(selectedShape is TextShape){
 						this.ShowTextEditor((TextShape)selectedShape);	
 					}
 				}
