@@ -59,7 +59,7 @@ namespace shapeeditor.graphical
 		{
 			CheckBox box = new CheckBox();
 			box.Text = text;
-			box.SetBounds(x, y, 150, 22);
+			box.SetBounds(x, y, 115, 22);
 			Controls.Add(box);
 			return box;
 		}
@@ -87,8 +87,8 @@ namespace shapeeditor.graphical
 			Controls.Add(lineWidth);
 			fill = Check("Fill", 10, 80);
 			drawLine = Check("Draw line", 10, 105);
-			semiTransparent = Check("Semi-transparent", 130, 80);
-			useAsDefault = Check("Use as default", 130, 105);
+			semiTransparent = Check("Semi-transparent", 150, 80);
+			useAsDefault = Check("Use as default", 150, 105);
 		}
 
 		public ShapeConfiguration Configuration

@@ -28,6 +28,9 @@ namespace shapeeditor.graphical
 			InitializeComponent();
 			this.regularSize = this.Size;
 			this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.Selectable, true);
+			// A click gives the page the keyboard, as Windows does for a selectable control, so
+			// Delete and the Ctrl keys reach ShapeOnkeyDown.
+			this.MouseDown += delegate { this.Focus(); };
 		}
 
 		/// <summary>Keeps the buffer and the drawing region the size of the control.</summary>

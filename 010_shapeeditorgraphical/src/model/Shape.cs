@@ -278,10 +278,15 @@ namespace shapeeditor.model
 	{
 		private Text text;
 
+		/// <summary>Setting the text of a placed shape grows the box to it; a new shape grows when drawn.</summary>
 		public Text Text
 		{
 			get { return text; }
-			set { text = value; FitText(); }
+			set
+			{
+				text = value;
+				if (width != 0 || height != 0) FitText();
+			}
 		}
 
 		private Font FontAt(double zoom)
