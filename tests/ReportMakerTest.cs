@@ -160,5 +160,43 @@ namespace telnetia.gwcontour.test
 			Assert.Equals(1, ((ShapeEditor)tabs.TabPages[1].Controls[0]).ShapeList.Count);
 			maker.Dispose();
 		}
+
+		[Test]
+		public void TemplateRoundTrip()
+		{
+			string folder = Path.Combine(Application.StartupPath, "Templates");
+			string template = Path.Combine(folder, "T" + Guid.NewGuid().ToString("N") + ".tpl");
+			ReportMaker maker = new ReportMaker(ReportMaker.ReportType.Template);
+			Assert.Equals(true, Directory.Exists(folder));
+			Shape frame = Make(new RectangleGW(), 0, 0, 800, 1000);
+			((ShapeEditor)Call(maker, "GetSelectedShapeEditor")).AddShape(frame);
+			Call(maker, "SaveReport", template);
+			maker.Dispose();
+
+			ReportMaker report = new ReportMaker(ReportMaker.ReportType.ReportBasedOnATemplate);
+			ArrayList closed = new ArrayList();
+			report.ReportSaved += delegate(string name) { closed.Add(name); };
+			report.ShowFormReport(template);
+			ShapeEditor page = (ShapeEditor)Call(report, "GetSelectedShapeEditor");
+			Assert.Equals(1, page.TemplateShapeList.Count);
+			Assert.Equals(frame, page.TemplateShapeList[0]);
+			Assert.Equals("Report1.wrm", report.GetReportName());
+			Assert.Equals(1, closed.Count);
+			Shape own = Make(new ElipseGW(), 100, 100, 50, 50);
+			page.AddShape(own);
+
+			string other = Path.Combine(folder, "T" + Guid.NewGuid().ToString("N") + ".tpl");
+			maker = new ReportMaker(ReportMaker.ReportType.Template);
+			Shape band = Make(new RectangleGW(), 0, 0, 800, 100);
+			((ShapeEditor)Call(maker, "GetSelectedShapeEditor")).AddShape(band);
+			Call(maker, "SaveReport", other);
+			maker.Dispose();
+			Call(report, "ChangeTemplate", other);
+			page = (ShapeEditor)Call(report, "GetSelectedShapeEditor");
+			Assert.Equals(band, page.TemplateShapeList[0]);
+			Assert.Equals(true, page.ShapeList.Contains(own));
+			Assert.Equals(false, page.ShapeList.Contains(frame));
+			report.Dispose();
+		}
 	}
 }
