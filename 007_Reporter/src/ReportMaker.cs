@@ -2471,18 +2471,18 @@ namespace Reporter
 		/// <summary>
 		/// Prints only the selected page, as a bitmap. The page is redrawn at zoom 1 onto a white
 		/// bitmap the size of the editor, encoded as BMP into memory, and handed to
-		/// Print.PrintController once the dialog is accepted. When no exception occurs, the
-		/// previous zoom is restored after the dialog, whether or not anything printed.
+		/// Print.PrintController once the dialog is accepted. The previous zoom is restored
+		/// afterwards, whether or not anything printed.
 		/// </summary>
 		private void PrintReport()
 		{
+			double Old_zoom = GetSelectedShapeEditor().Zoom;
 			try
 			{
 				printDialog1.Document = printDocument1;
 
 				MemoryStream memStream = new MemoryStream();
 
-				double Old_zoom = GetSelectedShapeEditor().Zoom;
 				// Rendering at zoom 1 means the bitmap holds the page at its normal size, whatever
 				// zoom the user is viewing.
 				GetSelectedShapeEditor().changeZoomToPrint(1d);
@@ -2517,7 +2517,6 @@ namespace Reporter
 				{
 					Print.PrintController.Instance.PrintImage(printDocument1, memStream);
 				}
-				GetSelectedShapeEditor().changeZoomToPrint(Old_zoom);
 			}
 			catch (System.Drawing.Printing.InvalidPrinterException)
 			{
@@ -2533,6 +2532,11 @@ namespace Reporter
 				{
 					MessagePublisher.publish(new GWException("Reporter.ErrorPrint", exception.Message, exception));
 				}
+			}
+			finally
+			{
+				// The page returns to the zoom it had, whether or not the print went through.
+				GetSelectedShapeEditor().changeZoomToPrint(Old_zoom);
 			}
 		}
 

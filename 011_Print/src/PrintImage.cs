@@ -1,7 +1,8 @@
 /*
  * Cuts a bitmap from a stream into paper-sized tiles and prints one tile per page. PrintInPages
  * builds the tile list, subscribes the page handler and sets the first and last page before
- * calling Print. The handler then advances those fields on each page event.
+ * calling Print, and unsubscribes the handler afterwards. The handler then advances those fields
+ * on each page event.
  */
 using System;
 using System.Collections.Generic;
@@ -37,8 +38,9 @@ namespace Print
             stream = image;
             this.objPrintDoc = objPrintDoc;
             // The tile size reuses the paper size numbers, which are hundredths of an inch, as
-            // pixel counts.
-            al = PartImage(stream,objPrintDoc.DefaultPageSettings.PaperSize.Width,objPrintDoc.DefaultPageSettings.PaperSize.Height);
+            // pixel counts, turned with the page in landscape.
+            PageSettings page = objPrintDoc.DefaultPageSettings;
+            al = page.Landscape ? PartImage(stream, page.PaperSize.Height, page.PaperSize.Width) : PartImage(stream, page.PaperSize.Width, page.PaperSize.Height);
             objPrintDoc.PrintPage += new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
 
             FromPage = objPrintDoc.PrinterSettings.FromPage;
@@ -58,6 +60,8 @@ namespace Print
             {
                 objPrintDoc.Print();
             }
+            // The document is shared between jobs, so this job's handler leaves with it.
+            objPrintDoc.PrintPage -= new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
         }
 
         void objPrintDoc_PrintPageInPages(object sender, PrintPageEventArgs ev)
