@@ -2589,7 +2589,7 @@ namespace Reporter
                 tabControlShapeEditor.TabPages.Add(newTabPage);
                 // CloseCurrentReport reset pageCounter to 1, so the nth loaded page gets tab index
                 // n-1 and becomes the selected tab.
-                tabControlShapeEditor.SelectedIndex = tabControlShapeEditor.TabCount - 1;
+                tabControlShapeEditor.SelectedIndex = pageCounter - 1;
                 pageCounter++;
                 this.FormTitleName();
             }

@@ -19,7 +19,6 @@ namespace shapeeditor.internationalization
 		/// <summary>An error: the exception's message key and its programmer message.</summary>
 		public static void publish(GWException exception)
 		{
-			Console.Error.WriteLine(exception.InnerException);
 			publishError(exception.MessageCode, exception.Message);
 		}
 
