@@ -4,4 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build all.slnx -nologo -v q
-xvfb-run -a mono bin/csUnit.exe bin/Tests.dll
+# ends the run if a test is left waiting on a dialog
+timeout 1200 xvfb-run -a mono bin/csUnit.exe bin/Tests.dll
