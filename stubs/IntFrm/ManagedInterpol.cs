@@ -83,13 +83,14 @@ namespace IntFrm
             if (method == TCIntType.itKriging && lines.Length > 1 && lines[0].StartsWith("Irregularly"))
                 first = 2 + int.Parse(lines[1].Trim());
             double tMin = Number("0013"), tMax = Number("0014");
+            bool log = Flag("00051");
             for (int i = first; i < lines.Length; i++)
             {
                 string[] words = lines[i].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 if (words.Length <= valueColumn) continue;
                 double[] point = {Parse(words[0]), Parse(words[1]), Parse(words[valueColumn])};
                 if (tMin < tMax && (point[2] < tMin || point[2] > tMax)) continue;
-                if (Flag("00051")) point[2] = Math.Log10(point[2]);
+                if (log) point[2] = Math.Log10(point[2]);
                 data.Add(point);
             }
             result = data.Count;
@@ -111,22 +112,25 @@ namespace IntFrm
                 ReadData(out count);
                 if (count == 0) return;
                 Kriging kriging = method == TCIntType.itKriging ? new Kriging(this) : null;
+                int neighbours = method == TCIntType.itInvDist ? (int)Number("Num_Neighbors") : 0;
                 for (int i = 0; i < nx; i++)
                     for (int j = 0; j < ny; j++)
                     {
                         double x = X(i, nx), y = Y(j, ny);
-                        if (method == TCIntType.itInvDist) grid[i, j] = InverseDistance(x, y, (int)Number("Num_Neighbors"));
+                        if (method == TCIntType.itInvDist) grid[i, j] = InverseDistance(x, y, neighbours);
                         else if (kriging != null) grid[i, j] = kriging.Estimate(x, y);
                     }
                 if (method == TCIntType.itNN) NaturalNeighbour(nx, ny);
             }
+            bool log = Flag("00051") && method != TCIntType.itBL, restrictMin = Flag("000521"), restrictMax = Flag("000522");
+            double min = Number("00053"), max = Number("00054");
             for (int i = 0; i < nx; i++)
                 for (int j = 0; j < ny; j++)
                 {
                     if (grid[i, j] == Blank) continue;
-                    if (Flag("00051") && method != TCIntType.itBL) grid[i, j] = Math.Pow(10, grid[i, j]);
-                    if (Flag("000521")) grid[i, j] = Math.Max(grid[i, j], Number("00053"));
-                    if (Flag("000522")) grid[i, j] = Math.Min(grid[i, j], Number("00054"));
+                    if (log) grid[i, j] = Math.Pow(10, grid[i, j]);
+                    if (restrictMin) grid[i, j] = Math.Max(grid[i, j], min);
+                    if (restrictMax) grid[i, j] = Math.Min(grid[i, j], max);
                 }
             result = true;
         }
@@ -212,9 +216,10 @@ namespace IntFrm
                 }
             bool extrapolate = Flag("Allow_Extrapolation");
             List<double[]> hull = extrapolate ? null : Hull();
+            double noValue = Number("0011");
             for (int i = 0; i < nx; i++)
                 for (int j = 0; j < ny; j++)
-                    grid[i, j] = !extrapolate && !Inside(hull, X(i, nx), Y(j, ny)) ? Number("0011") : sum[i, j] / count[i, j];
+                    grid[i, j] = !extrapolate && !Inside(hull, X(i, nx), Y(j, ny)) ? noValue : sum[i, j] / count[i, j];
         }
 
         /// <summary>Convex hull of the data, counter-clockwise (monotone chain).</summary>
