@@ -1,15 +1,17 @@
 /*
  * The jobs of the model (006) and persistence (005) parts: the default project and its domain,
- * components and cloned defaults, data set validation and unit conversion, and a project's save
- * and read-back.
+ * components and cloned defaults, data set validation and unit conversion, a project's save
+ * and read-back, and the object storer's lists read back.
  */
 using System;
+using System.Collections;
 using System.IO;
 using csUnit;
 using telnetia.gwcontour.infra.util;
 using telnetia.gwcontour.model;
 using telnetia.gwcontour.model.test;
 using telnetia.gwcontour.persistence;
+using telnetia.library;
 
 namespace telnetia.gwcontour.test
 {
@@ -119,6 +121,7 @@ namespace telnetia.gwcontour.test
 			DataInterpretation di = TestModelHelper.generateDataInterpretation(ds);
 			di.Name = "Head map";
 			project.AddDataInterpretation(di);
+			project.DefaultSettings.PathLineDefaultSettings.MarkersTimes = new float[0];
 			string file = Path.GetTempFileName();
 			PersistenceController.Instance.saveProject(project, file);
 
@@ -132,10 +135,28 @@ namespace telnetia.gwcontour.test
 			DataInterpretation readDi = read.findDataInterpretation("Head map");
 			Assert.Equals(23, readDi.InterpolationSetting.YNodes);
 			Assert.Equals(92.0, readDi.InterpolationSetting.MaxX);
+			Assert.Equals(0, read.DefaultSettings.PathLineDefaultSettings.MarkersTimes.Length);
 
 			File.WriteAllText(file, "<RootObject><not closed");
 			try { PersistenceController.Instance.ReadProject(file); throw new Exception("bad file read"); }
 			catch (PersistenceException e) { Assert.Equals(PersistenceException.PersistenceErrorCode.Read_InvXML, e.ErrorCode); }
+		}
+
+		public class Notes { public ArrayList items = new ArrayList(); public Hashtable tags = new Hashtable(); }
+
+		[Test]
+		public void StoredListsReadBack()
+		{
+			Notes notes = new Notes();
+			notes.items.AddRange(new object[] {"created", "surveyed 2004", 3, 4.5});
+			notes.tags["site"] = "north";
+			string file = Path.GetTempFileName();
+			new ObjectStorer().Save(notes, file, "test", "1.0.0");
+			Notes read = (Notes)new ObjectStorer().ReadObject(file, null, "1.0.0");
+			Assert.Equals(notes.items.Count, read.items.Count);
+			for (int i = 0; i < notes.items.Count; i++)
+				Assert.Equals(notes.items[i], read.items[i]);
+			Assert.Equals("north", read.tags["site"]);
 		}
 	}
 }

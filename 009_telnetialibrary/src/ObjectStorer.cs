@@ -291,7 +291,7 @@ namespace telnetia.library
 					object objCache = (childs[i].Attributes[2] as XmlNode).Value;
 					value = objectsCache[objCache];
 				}
-				else if (IsPrimitive(SysPack + childs[i].Name))
+				else if (IsPrimitive(SysPack + childs[i].Name) || childs[i].Name.Equals("Primitive"))
 				{
 					value = ReadPrimitive(childs[i]);
 				}
@@ -375,7 +375,8 @@ namespace telnetia.library
                 //creates the array in memory
 				Array returnArray = Array.CreateInstance(arrayType, lengths);
                 
-				string arrayValues = ((XmlNode)arraynode.FirstChild.Attributes[0]).Value.ToString();
+				//an empty array is written without its values node
+				string arrayValues = arraynode.FirstChild == null ? "" : ((XmlNode)arraynode.FirstChild.Attributes[0]).Value.ToString();
 				//handles the case for array of primitives
 				string[] valueStrings = arrayValues.Split(' ');
 				if(arrayType == typeof(string))
@@ -442,7 +443,7 @@ namespace telnetia.library
 				IList list = (IList)childObj;
 				for(int i =0; i < enumNode.ChildNodes.Count; i++)
 				{
-					if(enumNode.ChildNodes[i].Name.Equals("Primitive"))
+					if(enumNode.ChildNodes[i].Name.Equals("Primitive") || IsPrimitive(SysPack + enumNode.ChildNodes[i].Name))
 						list.Add(ReadPrimitive(enumNode.ChildNodes[i]));
 					else
 						list.Add(readObject(enumNode.ChildNodes[i]));
@@ -503,7 +504,7 @@ namespace telnetia.library
 
 		/// <summary>
 		/// Calls the ReadPrimitive(System.Type t, string val) by getting it's type from the name of the
-		/// xml node.
+		/// xml node, or from the Type and Value attributes of a Primitive node.
 		/// </summary>
 		/// <param name="node">The primitve node to read</param>
 		/// <returns>The datatype witht he desired values.</returns>
@@ -511,7 +512,11 @@ namespace telnetia.library
 		{
 			Type t = null;
 			
-			if(node.Name.Equals("String"))
+			if(node.Name.Equals("Primitive"))
+			{
+				return ReadPrimitive(Type.GetType((node.Attributes[1] as XmlNode).Value), (node.Attributes[2] as XmlNode).Value);
+			}
+			else if(node.Name.Equals("String"))
 			{
 				t = typeof(string);
 			}
