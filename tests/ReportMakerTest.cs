@@ -107,7 +107,14 @@ namespace telnetia.gwcontour.test
 			Assert.Equals(4, controller.GetCount());
 			Assert.Equals(true, a.Equals(controller.SelectComponent(0)));
 			Assert.Equals(false, object.ReferenceEquals(a, controller.SelectComponent(0)));
+			// The copy equals a; the order commands and Delete move the copy itself.
+			Shape copy = controller.SelectComponent(0);
+			controller.BringToFront();
+			controller.SendToBack();
+			Assert.Equals(true, object.ReferenceEquals(copy, controller.ShapeList[0]));
+			Assert.Equals(true, object.ReferenceEquals(a, controller.ShapeList[2]));
 			controller.DeleteSelectedComponent();
+			Assert.Equals(true, object.ReferenceEquals(a, controller.ShapeList[1]));
 			Assert.Equals(3, controller.GetCount());
 			Assert.Equals(null, controller.SelectedComponent);
 		}
@@ -120,9 +127,12 @@ namespace telnetia.gwcontour.test
 		[Test]
 		public void SaveAndOpenReport()
 		{
-			ReportMaker maker = new ReportMaker();
+			ReportMaker maker = new ReportMaker(ReportMaker.ReportType.Report);
+			Clipboard.Clear();
+			maker.ShowFormReport();
+			Assert.Equals(true, maker.Visible);
 			ShapeEditor page1 = (ShapeEditor)Call(maker, "GetSelectedShapeEditor");
-			Assert.Equals(new Size(850, 1100), page1.RegularSize);
+			Assert.Equals(new Size(850, 1100), page1.Size);
 			page1.AddShape(Make(new RectangleGW(), 10, 20, 30, 40));
 			page1.AddShape(Make(new ElipseGW(), 50, 60, 70, 80));
 			page1.AddShape(Make(new Triangle(), 90, 100, 110, 120));

@@ -1816,7 +1816,8 @@ namespace Reporter
 		    {
                 IDataObject data = Clipboard.GetDataObject();
                 
-                if (data.GetDataPresent(DataFormats.Bitmap))
+                // An empty clipboard may give no data object at all.
+                if (data != null && data.GetDataPresent(DataFormats.Bitmap))
                 {
                     Shape shape = new BitMapShape((Bitmap)data.GetData(DataFormats.Bitmap));
                         
@@ -2345,8 +2346,7 @@ namespace Reporter
                         name = TemplatePath + Path.DirectorySeparatorChar + name + ".tpl";
                         if (File.Exists(name))
                         {
-                            // Only a Yes answer overwrites. In this branch TemplateName is also
-                            // refreshed from the chosen name.
+                            // Only a Yes answer overwrites.
                             if (MessagePublisher.publishQuestionOnlyYesNo("ReportMaker.TemplateExists") ==
                                     DialogResult.Yes)
                             {
@@ -2360,6 +2360,7 @@ namespace Reporter
                         {
                             SaveReport(name);
                             ReportName = name;
+                            TemplateName = Path.GetFileNameWithoutExtension(name);
                             FormTitleName();
                         }
                     }
@@ -2687,6 +2688,9 @@ namespace Reporter
 		    {
                 int max = this.tabControlShapeEditor.TabCount;
                 this.pageCounter = 1;
+                // The focus leaves the pages first: a tab control whose last tab is removed while
+                // the focus is inside it may select a tab that is no longer there.
+                this.tabControlShapeEditor.Focus();
                 // Runs TabCount times, each time removing the selected editor and then the
                 // selected tab. This relies on the tab control selecting one of the remaining tabs
                 // after each removal, and the editor is removed first while SelectedIndex still

@@ -67,17 +67,27 @@ namespace shapeeditor.graphical
 			get{return zoom;}
 		}
 		/// <summary>
+		/// Index of the shape itself: IndexOf would find an equal shape, since Shape.Equals compares values.
+		/// </summary>
+		private int IndexOfShape(Shape shape)
+		{
+			for(int i = 0; i < components.Count; i++)
+				if(object.ReferenceEquals(components[i], shape)) return i;
+			return -1;
+		}
+
+		/// <summary>
 		/// Removing and then inserting at Count puts the primary shape last, so it is painted on
 		/// top of all others.
 		/// </summary>
 		public void BringToFront(){
-			int index = components.IndexOf(SelectComponent(0));
+			int index = IndexOfShape(SelectComponent(0));
 			components.RemoveAt(index);
 			components.Insert(components.Count, SelectComponent(0));
 		}
 
 		public void SendToBack(){
-			int index = components.IndexOf(SelectComponent(0));
+			int index = IndexOfShape(SelectComponent(0));
 			if(index > 0)
 			{
 				components.RemoveAt(index);
@@ -89,7 +99,7 @@ namespace shapeeditor.graphical
 		/// the last shape is left in place.
 		/// </summary>
 		public void BringForward(){
-			int index = components.IndexOf(SelectComponent(0));
+			int index = IndexOfShape(SelectComponent(0));
 			if(index < components.Count -1)
 			{
 				components.RemoveAt(index);
@@ -100,7 +110,7 @@ namespace shapeeditor.graphical
 		/// Moves one step toward the back: index 2 goes to 1, and index 0 is left in place.
 		/// </summary>
 		public void SendBackward(){
-			int index = components.IndexOf(SelectComponent(0));
+			int index = IndexOfShape(SelectComponent(0));
 			if(index > 0)
 			{
 				components.RemoveAt(index);
@@ -159,7 +169,8 @@ namespace shapeeditor.graphical
 			{
 				foreach (Shape currentSelectedComponent in selectedComponent)
 				{
-					components.Remove(currentSelectedComponent);
+					int index = IndexOfShape(currentSelectedComponent);
+					if(index >= 0) components.RemoveAt(index);
 				}
 				selectedComponent = null;
 			}
@@ -454,7 +465,7 @@ namespace shapeeditor.graphical
 			{
 				IDataObject data = Clipboard.GetDataObject();
 				
-				Bitmap bitmap = (Bitmap) data.GetData(DataFormats.Bitmap);
+				Bitmap bitmap = data == null ? null : (Bitmap) data.GetData(DataFormats.Bitmap);
 				// Clearing first makes the pasted shapes the new selection; each SelectComponent
 				// call puts its clone in front, so the last one pasted is primary.
 				selectedComponent = null;

@@ -27,7 +27,9 @@ namespace shapeeditor.graphical
 			this.ObjCopyShapeDelegate = copyShape;
 			InitializeComponent();
 			this.regularSize = this.Size;
-			this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.Selectable, true);
+			// The page's size comes from RegularSize and Zoom, so a window's auto-scaling leaves it.
+			this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.Selectable
+				| ControlStyles.FixedWidth | ControlStyles.FixedHeight, true);
 			// A click gives the page the keyboard, as Windows does for a selectable control, so
 			// Delete and the Ctrl keys reach ShapeOnkeyDown.
 			this.MouseDown += delegate { this.Focus(); };
