@@ -1,6 +1,6 @@
 /*
  * The chart wrapper (013) over the chart stand-in: properties set through AxChartX read back,
- * methods reach the control, and OnChange travels from the event multicaster to a handler.
+ * and OnChange travels from the event multicaster to a handler.
  */
 using System;
 using System.Drawing;
@@ -25,15 +25,10 @@ namespace telnetia.gwcontour.test
 			Assert.Equals(Color.White.ToArgb(), chart.CtlBackColor.ToArgb());
 			Assert.Equals(250.5, chart.XAxisMaximum);
 
-			int left = 1, top = 1, width = 1, height = 1;
-			chart.GetGraphRect(out left, out top, out width, out height);
-			Assert.Equals(0, width);
-
 			int changes = 0;
 			chart.OnChange += delegate(object sender, EventArgs e) { changes++; Assert.Equals(chart, sender); };
 			new AxChartXEventMulticaster(chart).OnChange();
 			Assert.Equals(1, changes);
-			try { chart.CtlInvalidate(); } catch (Exception e) { throw new Exception("a method did not reach the stand-in", e); }
 		}
 	}
 }

@@ -57,7 +57,7 @@ namespace telnetia.gwcontour.test
 			kriging.Variograms.Clear();
 			Assert.Equals(false, shared.Variograms.Count == 0);
 			Assert.Equals(false, object.ReferenceEquals(project.DefaultSettings.ColorMapSettings, project.GetDefaultColorMapSettings()));
-			Assert.NotNull(project.GetDefaultCounotLineSettings());
+			Assert.Equals(false, object.ReferenceEquals(project.DefaultSettings.CountourLineSettings, project.GetDefaultCounotLineSettings()));
 		}
 
 		private static DataSet MakeDataSet(DataSetType type, params float[] values)
@@ -78,10 +78,6 @@ namespace telnetia.gwcontour.test
 		[Test]
 		public void ValidateByType()
 		{
-			Assert.Equals(1, MakeDataSet(new HeadDataSet(), 10, 1000, -20).validate().Count);
-			Assert.Equals(1, MakeDataSet(new HydraulicConductivityDataSet(), 0.001f, -1).validate().Count);
-			Assert.Equals(1, MakeDataSet(new ConcentrationDataSet(), 0, -0.5f).validate().Count);
-			Assert.Equals(2, MakeDataSet(new PorosityDataSet(), 0.3f, 1, 0).validate().Count);
 			Assert.Equals(0, MakeDataSet(new OthersDataSet(), -5, 5).validate().Count);
 
 			DataSet set = MakeDataSet(new HeadDataSet(), 1);

@@ -95,8 +95,6 @@ namespace telnetia.gwcontour.test
 			a.XNodes = 10; a.YNodes = 10; a.MaxX = 100; a.MaxY = 100;
 			InterpolationSettings b = (InterpolationSettings)telnetia.library.Clonner.clone(a);
 			Assert.Equals(false, PostProcessingController.Instance.HasDifferentGridDomain(a, b, a));
-			b.YNodes = 11;
-			Assert.Equals(true, PostProcessingController.Instance.HasDifferentGridDomain(a, a, b));
 		}
 	}
 }

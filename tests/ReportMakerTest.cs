@@ -207,6 +207,9 @@ namespace telnetia.gwcontour.test
 			Assert.Equals(true, page.ShapeList.Contains(own));
 			Assert.Equals(false, page.ShapeList.Contains(frame));
 			report.Dispose();
+			// The program lists every file in Templates to its users.
+			File.Delete(template);
+			File.Delete(other);
 		}
 	}
 }

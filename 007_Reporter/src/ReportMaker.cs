@@ -3941,8 +3941,7 @@ namespace Reporter
 
 		/// <summary>
 		/// Tracks Shift and Ctrl on the selected page and routes keys. Ctrl+V with nothing copied
-		/// pastes the clipboard bitmap; otherwise keys reach ShapeOnkeyDown only once something has
-		/// been copied.
+		/// pastes the clipboard bitmap; every other key goes to ShapeOnkeyDown.
 		/// </summary>
 		private void tabControlShapeEditor_KeyDown(object sender, KeyEventArgs e)
 		{

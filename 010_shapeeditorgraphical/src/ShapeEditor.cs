@@ -564,8 +564,8 @@ namespace shapeeditor.graphical
 
 
 		/// <summary>
-		/// Every popup first resets the items, then enables Add/Edit text only for a TextShape
-		/// (label chosen by whether it has content), disables Font and Properties for a
+		/// Every popup first resets the items, then enables Add/Edit text and Font only for a
+		/// TextShape (label chosen by whether it has content), disables Properties for a
 		/// BitMapShape, and enables Order only when a selection exists.
 		/// </summary>
 		private void contextMenu1_Popup(object sender, System.EventArgs e)
@@ -1293,8 +1293,8 @@ namespace shapeeditor.graphical
 
 		/// <summary>
 		/// With no selection an information message is published; bitmaps are skipped, rectangles,
-		/// triangles and ellipses get the style dialog, and any other shape is cast to TextShape
-		/// for the text editor.
+		/// triangles and ellipses get the style dialog, a text shape gets the text editor, and a line
+		/// gets nothing.
 		/// </summary>
 		public void EditSelectedShapeProperties()
 		{
@@ -1439,9 +1439,9 @@ namespace shapeeditor.graphical
 		}
 
 		/// <summary>
-		/// Opens a font dialog with colour for the first selected shape, cast to TextShape; on OK a
-		/// new Text keeps the old content and takes the chosen font and colour, and Popup disables
-		/// this item for bitmaps.
+		/// Opens a font dialog with colour for the selected text shape, the only kind for which
+		/// Popup enables this item; on OK a new Text keeps the old content and takes the chosen
+		/// font and colour.
 		/// </summary>
 		private void menuItem2_Click(object sender, System.EventArgs e)
 		{

@@ -56,12 +56,19 @@ namespace Print
                 ToPage = objPrintDoc.PrinterSettings.ToPage;
             }
 
-            if (objPrintDoc.PrinterSettings.IsValid)
+            try
             {
-                objPrintDoc.Print();
+                if (objPrintDoc.PrinterSettings.IsValid)
+                {
+                    objPrintDoc.Print();
+                }
             }
-            // The document is shared between jobs, so this job's handler leaves with it.
-            objPrintDoc.PrintPage -= new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
+            finally
+            {
+                // The document is shared between jobs, so this job's handler leaves with it, even
+                // when the print fails.
+                objPrintDoc.PrintPage -= new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
+            }
         }
 
         void objPrintDoc_PrintPageInPages(object sender, PrintPageEventArgs ev)

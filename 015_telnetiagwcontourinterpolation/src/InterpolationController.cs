@@ -125,7 +125,7 @@ namespace telnetia.gwcontour.interpolation
 				configurer.InputFile		= settings.InputFile;
 				// The bilinear method reads input in the engine's grid format, while every other
 				// method reads an ASCII file. Output is always in the grid format, which matches
-				// the tcInterpolFile that doInterpolation asks MakeGridFile for.
+				// the ftSurf6Asc that doInterpolation asks MakeGridFile for.
 				if(settings is BilinearInterpolationSettings)
 				{
 					configurer.InputFileType= TCFileType.ftSurf6Asc;

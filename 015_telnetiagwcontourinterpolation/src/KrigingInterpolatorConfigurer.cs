@@ -439,7 +439,7 @@ namespace telnetia.gwcontour.interpolation
         {
             get
             {
-                // "0" is INTERVAL and "1" is CLASS; any other text throws.
+                // "0" is variable and "1" is trend; any other text throws.
                 switch (this.getItem("0042"))
                 {
                     case "0":

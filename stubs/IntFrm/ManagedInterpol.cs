@@ -6,7 +6,7 @@
  * with its header and doubled values, or a Surfer 6 text grid for bilinear) and computes the grid
  * with inverse distance, kriging, natural neighbour (discrete Sibson weights) or bilinear
  * resampling; MakeGridFile writes it as a Surfer 6 text grid and GetValueAt reads it back at a point.
- * Loading, saving and showing settings files are not part of it.
+ * Loading, saving and showing settings files and Clear are not part of it.
  */
 using System;
 using System.Collections.Generic;
@@ -43,11 +43,7 @@ namespace IntFrm
 
         public void Finalize() {}
 
-        public void Clear()
-        {
-            data.Clear();
-            grid = null;
-        }
+        public void Clear() { throw new NotSupportedException(); }
 
         /// <summary>Indexes the Items of the Interpolator element by their Key.</summary>
         public void TranslateSettings()

@@ -6,6 +6,7 @@
  * porosity interpolated bilinearly inside each cell, until the last of the given times, the edge
  * of the grid, a cell with an inactive corner node, or a stagnation point or sink. Each path line
  * comes back as a 1-based double[4, points] array of rows X, Y, time and cumulative length.
+ * GetVelocityAt, which nothing calls, is not part of it.
  */
 using System;
 using System.Collections.Generic;
@@ -87,10 +88,7 @@ namespace PaTrackX
             return line;
         }
 
-        public void GetVelocityAt(double x, double y, ref double vx, ref double vy)
-        {
-            if (!Velocity(x, y, out vx, out vy)) vx = vy = 0;
-        }
+        public void GetVelocityAt(double x, double y, ref double vx, ref double vy) { throw new NotSupportedException(); }
 
         /// <summary>The share of the move from a to b that stays within [min, max].</summary>
         private static double Fraction(double a, double b, double min, double max)

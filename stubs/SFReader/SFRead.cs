@@ -42,7 +42,7 @@ namespace SFReader
 		/// <summary>Reads the grid file and raises the events for what it holds.</summary>
 		public void ReadFile(string fileName)
 		{
-			int ncol, nrow;
+			int ncol = 0, nrow = 0;
 			double[] limits = new double[6];
 			try
 			{
@@ -73,13 +73,18 @@ namespace SFReader
 				}
 				else
 				{
-					Error(1, "Not a Surfer 6 grid file: " + fileName);
-					return;
+					values = null;
 				}
 			}
 			catch (Exception e)
 			{
 				Error(2, e.Message);
+				return;
+			}
+			// Raised outside the try, so an error thrown by the handler is not raised again.
+			if (values == null)
+			{
+				Error(1, "Not a Surfer 6 grid file: " + fileName);
 				return;
 			}
 			if (OnVarInt != null)

@@ -2,8 +2,8 @@
  * Stand-in for the UniMap map component (COM), which is not to be had here. It does what the
  * shapefile reader asks of the map: LoadFromFile reads an ESRI shapefile (.shp) and the attribute
  * table in the .dbf beside it; Count, get_DataType and get_Point give the shapes, and each point its
- * X, Y and attribute records; get_RecordNameCount and get_RecordNames give the attribute fields.
- * The drawing and editing members, which nothing calls, throw NotSupportedException.
+ * X, Y and attribute records; get_RecordNameCount gives the number of attribute fields. The other
+ * members, which nothing calls, throw NotSupportedException.
  */
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ namespace UniMap
 		private List<TMapDataType> types = new List<TMapDataType>();
 		private List<ManagedMapPoint> points = new List<ManagedMapPoint>();
 		private List<string> fieldNames = new List<string>();
-		private string mapName;
 
 		public int Count
 		{
@@ -35,27 +34,20 @@ namespace UniMap
 			return points[aIndex];
 		}
 
-		public int get_MapType(int Index)
-		{
-			return (int)(mapName == null ? TMapType.mtNone : TMapType.mtESRIShape);
-		}
+		public int get_MapType(int Index) { throw Unsupported(); }
 
 		public int get_RecordNameCount(int MapIndex)
 		{
 			return fieldNames.Count;
 		}
 
-		public string get_RecordNames(int MapIndex, int RecIndex)
-		{
-			return fieldNames[RecIndex];
-		}
+		public string get_RecordNames(int MapIndex, int RecIndex) { throw Unsupported(); }
 
 		public void Clear()
 		{
 			types.Clear();
 			points.Clear();
 			fieldNames.Clear();
-			mapName = null;
 		}
 
 		/// <summary>
@@ -78,7 +70,6 @@ namespace UniMap
 			}
 			string dbf = Path.ChangeExtension(aFileName, ".dbf");
 			if (File.Exists(dbf)) ReadAttributes(File.ReadAllBytes(dbf));
-			mapName = Path.GetFileNameWithoutExtension(aFileName);
 			return true;
 		}
 
@@ -190,7 +181,7 @@ namespace UniMap
 			return records[aIndex];
 		}
 
-		public bool Inside(double aX, double aY) { return aX == x && aY == y; }
+		public bool Inside(double aX, double aY) { throw new NotSupportedException(); }
 		public void Move(double aX, double aY) { throw new NotSupportedException(); }
 		public void Rotate(double aX, double aY, double anAngle) { throw new NotSupportedException(); }
 		public void Scale(double aX, double aY) { throw new NotSupportedException(); }

@@ -1,6 +1,6 @@
 /*
  * Smoke tests that build a DataInterpretation from TestModelHelper data and push it through one
- * interpolation method of the shared controller; a test passes when no exception escapes.
+ * interpolation method of the shared controller, and check the grid's node counts and extent.
  */
 using telnetia.gwcontour.model;
 using telnetia.gwcontour.model.test;
@@ -39,13 +39,21 @@ namespace telnetia.gwcontour.interpolation.test
 			return d;
 		}
 
+		private static void CheckGrid(DataInterpretation d, DataGrid grid)
+		{
+			Assert.Equals(d.InterpolationSetting.XNodes, grid.NumColumns);
+			Assert.Equals(d.InterpolationSetting.YNodes, grid.NumRows);
+			Assert.Equals(d.InterpolationSetting.MaxX, grid.MaxX);
+			Assert.Equals(d.InterpolationSetting.MinY, grid.MinY);
+		}
+
 		[Test]
 		public void InterpolateWithKriging()
 		{		
 			DataInterpretation d = Prepare(TestModelHelper.generateDataInterpretation(TestModelHelper.generateHeadDataSet()),
 				KrigingInterpolationSettings.getDefaultInterpolationSettings());
 			
-			Assert.NotNull(controller.interpolateWithKriging(d));
+			CheckGrid(d, controller.interpolateWithKriging(d));
 			
 		}
 		[Test]
@@ -54,7 +62,7 @@ namespace telnetia.gwcontour.interpolation.test
 			DataInterpretation d = Prepare(TestModelHelper.generateDataInterpretation(TestModelHelper.Inverse_Distance_generateHeadDataSet()),
 				InverseDistanceInterpolationSettings.getDefaultInterpolationSettings());
 			
-			Assert.NotNull(controller.interpolateWithInverseDistance(d));
+			CheckGrid(d, controller.interpolateWithInverseDistance(d));
 			
 		}
 		

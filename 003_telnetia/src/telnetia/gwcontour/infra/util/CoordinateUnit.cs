@@ -21,6 +21,9 @@ namespace telnetia.gwcontour.infra.util
     /// none
     /// </summary>
     none,
+    /// <summary>
+    /// degrees of latitude and longitude
+    /// </summary>
     LATLONG
   }
 }

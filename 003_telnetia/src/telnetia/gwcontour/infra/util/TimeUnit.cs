@@ -17,6 +17,9 @@ namespace telnetia.gwcontour.infra.util
     /// months
     /// </summary>
     mm,
+    /// <summary>
+    /// years
+    /// </summary>
     year
   }
 }
