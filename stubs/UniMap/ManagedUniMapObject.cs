@@ -16,7 +16,7 @@ namespace UniMap
 	{
 		private List<TMapDataType> types = new List<TMapDataType>();
 		private List<ManagedMapPoint> points = new List<ManagedMapPoint>();
-		private List<string> fieldNames = new List<string>();
+		private int fieldCount;
 
 		public int Count
 		{
@@ -38,7 +38,7 @@ namespace UniMap
 
 		public int get_RecordNameCount(int MapIndex)
 		{
-			return fieldNames.Count;
+			return fieldCount;
 		}
 
 		public string get_RecordNames(int MapIndex, int RecIndex) { throw Unsupported(); }
@@ -47,7 +47,7 @@ namespace UniMap
 		{
 			types.Clear();
 			points.Clear();
-			fieldNames.Clear();
+			fieldCount = 0;
 		}
 
 		/// <summary>
@@ -81,10 +81,8 @@ namespace UniMap
 			int recordLength = BitConverter.ToInt16(dbf, 10);
 			List<int> widths = new List<int>();
 			for (int at = 32; at + 32 <= headerLength && dbf[at] != 0x0D; at += 32)
-			{
-				fieldNames.Add(Encoding.ASCII.GetString(dbf, at, 11).TrimEnd('\0'));
 				widths.Add(dbf[at + 16]);
-			}
+			fieldCount = widths.Count;
 			Encoding text = Encoding.GetEncoding("iso-8859-1");
 			for (int r = 0; r < records && r < points.Count; r++)
 			{
