@@ -291,7 +291,7 @@ namespace telnetia.library
 					object objCache = (childs[i].Attributes[2] as XmlNode).Value;
 					value = objectsCache[objCache];
 				}
-				else if (IsPrimitive(SysPack + childs[i].Name) || childs[i].Name.Equals("Primitive"))
+				else if (IsPrimitiveNode(childs[i]))
 				{
 					value = ReadPrimitive(childs[i]);
 				}
@@ -443,7 +443,7 @@ namespace telnetia.library
 				IList list = (IList)childObj;
 				for(int i =0; i < enumNode.ChildNodes.Count; i++)
 				{
-					if(enumNode.ChildNodes[i].Name.Equals("Primitive") || IsPrimitive(SysPack + enumNode.ChildNodes[i].Name))
+					if(IsPrimitiveNode(enumNode.ChildNodes[i]))
 						list.Add(ReadPrimitive(enumNode.ChildNodes[i]));
 					else
 						list.Add(readObject(enumNode.ChildNodes[i]));
@@ -525,6 +525,14 @@ namespace telnetia.library
 				t = (Activator.CreateInstance("mscorlib", SysPack+node.Name).Unwrap()).GetType();
 			}
 			return ReadPrimitive(t, node.InnerText);
+		}
+
+		/// <summary>
+		/// True for the nodes ReadPrimitive(XmlNode) reads: a type-named primitive or a Primitive node.
+		/// </summary>
+		private bool IsPrimitiveNode(XmlNode node)
+		{
+			return node.Name.Equals("Primitive") || IsPrimitive(SysPack + node.Name);
 		}
 
 		private string parseTypeNameToActivate(string type)
