@@ -29,6 +29,12 @@ namespace telnetia.gwcontour.test
 			chart.OnChange += delegate(object sender, EventArgs e) { changes++; Assert.Equals(chart, sender); };
 			new AxChartXEventMulticaster(chart).OnChange();
 			Assert.Equals(1, changes);
+
+			// Removing a handler that was never added changes nothing.
+			Type provider = typeof(IChartX.IChartXEvents_OnMouseDownEventHandler).Assembly.GetType("IChartX.IChartXEvents_EventProvider");
+			object events = Activator.CreateInstance(provider, new object[] {null});
+			provider.GetMethod("remove_OnMouseDown").Invoke(events, new object[] {new IChartX.IChartXEvents_OnMouseDownEventHandler(delegate(int X, int Y, double x, double y, IChartX.TxMouseButton button, IChartX.TxShiftState shift) {})});
+			((IDisposable)events).Dispose();
 		}
 	}
 }

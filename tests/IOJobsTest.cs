@@ -58,6 +58,8 @@ namespace telnetia.gwcontour.test
 			rd = IOController.Instance.Read(file, new string[] {"Wells$"});
 			Assert.Equals(4, rd.NumRows);
 			Assert.Equals("Y coord", rd.GetValue(0, 1));
+			try { IOController.Instance.Read(file, new string[] {"Missing$"}); throw new Exception("missing sheet read"); }
+			catch (telnetia.gwcontour.io.IOException e) { Assert.Equals(telnetia.gwcontour.io.IOException.IOErrorCode.IORead_Err, e.ErrorCode); }
 			IOController.Instance.MixedData = true;
 			try { IOController.Instance.GetTableNames(Temp(".xls")); throw new Exception("missing file listed"); }
 			catch (telnetia.gwcontour.io.IOException) {}

@@ -62,6 +62,23 @@ namespace telnetia.gwcontour.test
 				float between = di.DataGrid.DataMatrix[5, 4];
 				Assert.Equals(true, between > Plane(40, 30) && between < Plane(50, 50));
 			}
+
+			// Wells placed and valued alike in X and Y give, with the default natural neighbour
+			// settings, a grid that is alike in X and Y too.
+			DataInterpretation mirrored = Wells(DataInterpretation.InterpolationMethods.naturalNeighbor);
+			mirrored.DataSet.WellDataList.Clear();
+			double[,] at = {{10, 30}, {30, 10}, {50, 50}, {20, 80}, {80, 20}, {90, 60}, {60, 90}};
+			for (int i = 0; i < at.GetLength(0); i++)
+			{
+				WellData w = new WellData();
+				w.X = at[i, 0]; w.Y = at[i, 1];
+				w.addDataValue((float)(w.X + w.Y + w.X * w.Y / 50));
+				mirrored.DataSet.AddWellData(w);
+			}
+			InterpolationController.Instance.interpolateDataInterpretation(mirrored);
+			for (int i = 0; i < 11; i++)
+				for (int j = 0; j < i; j++)
+					Assert.Equals(true, Math.Abs(mirrored.DataGrid.DataMatrix[i, j] - mirrored.DataGrid.DataMatrix[j, i]) < 1e-3);
 		}
 
 		[Test]
@@ -126,6 +143,21 @@ namespace telnetia.gwcontour.test
 			di.DataSet.WellDataList.Clear();
 			try { InterpolationController.Instance.interpolateDataInterpretation(di); throw new Exception("ran without wells"); }
 			catch (InterpolationException e) { Assert.Equals(InterpolationException.InterpolationErrorCode.Interpol_Err, e.ErrorCode); }
+		}
+
+		[Test]
+		public void ConfigurerKeepsFractionalLimits()
+		{
+			InverseDistanceInterpolatorConfigurer configurer = new InverseDistanceInterpolatorConfigurer();
+			configurer.Load(System.IO.File.ReadAllText(System.IO.Path.Combine(telnetia.gwcontour.infra.configuration.Configuration.INSTALLATION_FOLDER, "vmod.xml")));
+			configurer.MaxValue = 12.5f;
+			configurer.MinValue = -0.25f;
+			configurer.MaxTrimming = (float)1e29;
+			configurer.MinTrimming = 0.75f;
+			Assert.Equals(12.5f, configurer.MaxValue);
+			Assert.Equals(-0.25f, configurer.MinValue);
+			Assert.Equals((float)1e29, configurer.MaxTrimming);
+			Assert.Equals(0.75f, configurer.MinTrimming);
 		}
 	}
 }

@@ -154,5 +154,69 @@ namespace telnetia.gwcontour.test
 				Assert.Equals(notes.items[i], read.items[i]);
 			Assert.Equals("north", read.tags["site"]);
 		}
+
+		public class Part { public Part owner; public object note; public object list; public object[] items; public char grade; public uint count; }
+
+		[Test]
+		public void StoredGraphReadsBack()
+		{
+			Part part = new Part();
+			part.note = "say \"hi\" & <go>";
+			part.list = new ArrayList(new object[] {1, "x"});
+			part.grade = 'b';
+			part.count = 7;
+			part.owner = new Part();
+			part.owner.grade = 'a';
+			part.owner.items = new object[] {part, null};
+			ObjectStorer storer = new ObjectStorer();
+			string file = Path.GetTempFileName();
+			storer.Save(part, file, "test", "1.0.0");
+			// The same storer saves again, as a program does at each save.
+			storer.Save(part, file, "test", "1.0.0");
+			Part read = (Part)new ObjectStorer().ReadObject(file, null, "1.0.0");
+			Assert.Equals(part.note, read.note);
+			Assert.Equals("x", ((ArrayList)read.list)[1]);
+			Assert.Equals('b', read.grade);
+			Assert.Equals(7u, read.count);
+			Assert.Equals(true, object.ReferenceEquals(read, read.owner.items[0]));
+			Assert.Equals(null, read.owner.items[1]);
+
+			string culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+			File.WriteAllText(file, "<RootObject><Locale>pt-BR</Locale><Version>1.0.0</Version><AssemblyNames /><Unknown Object_key=\"0\" /></RootObject>");
+			bool failed = false;
+			try { new ObjectStorer().ReadObject(file, null, "1.0.0"); }
+			catch (Exception) { failed = true; }
+			Assert.Equals(true, failed);
+			Assert.Equals(culture, System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+			File.Delete(file);
+		}
+
+		[Test]
+		public void GridNodesInTheDomainAndGrowingTables()
+		{
+			GridDataSet grid = new GridDataSet("grid", 3);
+			grid.MaxXFile = 20;
+			grid.MaxYFile = 30;
+			grid.DataMatrix = new float[,] {{1, 2, 3, 4}, {5, 6, 7, 8}, {9, 10, 11, 12}};
+			grid.GenerateWellDataList();
+			grid.MaxX = 10;
+			grid.MaxY = 30;
+			ArrayList inside = new ArrayList();
+			int row = 0, col = 0;
+			float[,] kept = grid.VerifyOutGridDomain(inside, ref row, ref col);
+			Assert.Equals(8, inside.Count);
+			foreach (WellData w in inside)
+				Assert.Equals(true, w.X <= 10);
+			Assert.Equals(2, row);
+			Assert.Equals(4, col);
+			Assert.Equals(7f, kept[1, 2]);
+
+			RawData raw = new RawData();
+			raw.setValue(0, 0, "a");
+			raw.setColunmEditable(0, false);
+			raw.setValue(0, 2, "c");
+			Assert.Equals(true, raw.isColunmEditable(2));
+			Assert.Equals(false, raw.isColunmEditable(0));
+		}
 	}
 }

@@ -89,6 +89,16 @@ namespace telnetia.gwcontour.test
 		}
 
 		[Test]
+		public void EventHandlerRemovedBeforeAnyAdded()
+		{
+			Type type = typeof(PaTrackX.PaTrackClass).Assembly.GetType("PaTrackX.IPaTrackEvents_EventProvider");
+			object provider = Activator.CreateInstance(type, new object[] {null});
+			type.GetMethod("remove_OnProgress").Invoke(provider, new object[] {new PaTrackX.IPaTrackEvents_OnProgressEventHandler(delegate(int total, int current) {})});
+			type.GetMethod("remove_OnError").Invoke(provider, new object[] {new PaTrackX.IPaTrackEvents_OnErrorEventHandler(delegate(int code, string message) {})});
+			((IDisposable)provider).Dispose();
+		}
+
+		[Test]
 		public void SameGridDomain()
 		{
 			InterpolationSettings a = new InterpolationSettings();

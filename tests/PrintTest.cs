@@ -39,5 +39,28 @@ namespace telnetia.gwcontour.test
 			document.DefaultPageSettings.Landscape = true;
 			Assert.Equals(4, PrintedPages(document));
 		}
+
+		[Test]
+		public void RangesAndUnreadablePictures()
+		{
+			PrintDocument document = new PrintDocument();
+			document.DefaultPageSettings.PaperSize = new PaperSize("Letter", 850, 1100);
+			document.DefaultPageSettings.Landscape = false;
+			document.PrinterSettings.PrintRange = PrintRange.SomePages;
+			document.PrinterSettings.FromPage = 0;
+			document.PrinterSettings.ToPage = 2;
+			Assert.Equals(2, PrintedPages(document));
+			document.PrinterSettings.FromPage = 5;
+			document.PrinterSettings.ToPage = 9;
+			Assert.Equals(2, PrintedPages(document));
+
+			document.PrinterSettings.PrintRange = PrintRange.AllPages;
+			document.PrintController = new PreviewPrintController();
+			int pages = 0;
+			document.PrintPage += delegate { pages++; };
+			try { Print.PrintController.Instance.PrintImage(document, new MemoryStream(new byte[] {1, 2, 3})); throw new System.Exception("unreadable picture printed"); }
+			catch (System.ArgumentException e) { Assert.Equals(false, e is System.ArgumentOutOfRangeException); }
+			Assert.Equals(0, pages);
+		}
 	}
 }

@@ -117,6 +117,37 @@ namespace telnetia.gwcontour.test
 			Assert.Equals(true, object.ReferenceEquals(a, controller.ShapeList[1]));
 			Assert.Equals(3, controller.GetCount());
 			Assert.Equals(null, controller.SelectedComponent);
+
+			// At zoom 2 the other selected shapes move by half the pixel delta, as the first does.
+			controller.Zoom = 2;
+			controller.SelectOneShape(1040, 1040);
+			controller.SelectShape(40, 60);
+			Assert.Equals(a, controller.SelectComponent(0));
+			controller.MoveAnotherSelectedShape(10, 20, 2);
+			Assert.Equals(new Point(505, 510), c.Location);
+		}
+
+		[Test]
+		public void ResizeSeveralShapesAtZoom()
+		{
+			ShapeEditor editor = new ShapeEditor(delegate(ArrayList shapes) {});
+			editor.Zoom = 2;
+			Shape first = Make(new RectangleGW(), 10, 10, 100, 100), other = Make(new RectangleGW(), 300, 300, 100, 100);
+			editor.AddShape(first);
+			editor.AddShape(other);
+			ShapeController controller = editor.controller;
+			controller.SelectOneShape(700, 700);
+			controller.SelectShape(100, 100);
+			// The right edge's middle mark of the first shape, dragged 40 pixels, about 20 page units.
+			Point mark = Point.Empty;
+			foreach (Rectangle r in first.GetResizeMarks(first.GetSelectionRetangle(3, 2)))
+				if (r.X > mark.X || (r.X == mark.X && Math.Abs(r.Y - 120) < Math.Abs(mark.Y - 120)))
+					mark = new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+			Call(editor, "ShapeEditor_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, mark.X, mark.Y, 0));
+			Call(editor, "ShapeEditor_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, mark.X + 40, mark.Y, 0));
+			Assert.Equals(true, first.Width > 110);
+			Assert.Equals(first.Width, other.Width);
+			editor.Dispose();
 		}
 
 		private static object Call(object target, string method, params object[] arguments)

@@ -1,7 +1,7 @@
 /*
  * The parts of the particle-tracking component's interop view that the decompiled file lacks: the
  * coclass interface PaTrack, the events of PaTrackClass, the event provider's events (carried by
- * its add_ and remove_ methods) and its release of the sinks on Dispose.
+ * its add_ and remove_ methods) and its release of the sinks on Dispose or finalization.
  */
 using System.Runtime.InteropServices;
 
@@ -33,8 +33,13 @@ namespace PaTrackX
             remove { remove_OnProgress(value); }
         }
 
+        ~IPaTrackEvents_EventProvider()
+        {
+            ReleaseSinks();
+        }
+
         /// <summary>Unadvises every sink still connected and releases the connection point.</summary>
-        private void Finalize()
+        private void ReleaseSinks()
         {
             lock (this)
             {

@@ -112,8 +112,9 @@ namespace PaTrackX
             try
             {
                 // count is read before any removal, so count <= 1 below means the list held only
-                // the matched sink.
-                int count = this.m_aEventSinkHelpers.Count;
+                // the matched sink. With no list, before the first add or after the last removal,
+                // count is 0 and nothing happens.
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
                 {
@@ -172,7 +173,7 @@ namespace PaTrackX
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
                 {
@@ -212,7 +213,7 @@ namespace PaTrackX
 
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -34,8 +34,13 @@ namespace IntFrm
 
     internal sealed partial class IInterpolEvents_EventProvider
     {
-        /// <summary>Unadvises every sink still connected; Dispose calls it.</summary>
-        private void Finalize()
+        ~IInterpolEvents_EventProvider()
+        {
+            this.ReleaseSinks();
+        }
+
+        /// <summary>Unadvises every sink still connected; Dispose and the finalizer call it.</summary>
+        private void ReleaseSinks()
         {
             if (this.m_ConnectionPoint == null) return;
             foreach (IInterpolEvents_SinkHelper helper in this.m_aEventSinkHelpers)

@@ -153,7 +153,7 @@ namespace IntFrm
         
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             // Stops the garbage collector from running the finalizer again for this object.
             System.GC.SuppressFinalize(this);
         }

@@ -212,8 +212,8 @@ namespace telnetia.gwcontour.model
 		}
 
 		/// <summary>
-		/// Steps through the matrix, second dimension fastest, and keeps a parallel counter into
-		/// WellDataList. Each well inside the inherited MinX..MaxX, MinY..MaxY box is appended to
+		/// Steps through the matrix, first dimension fastest as WellDataList was built, and keeps a
+		/// parallel counter into WellDataList. Each well inside the inherited MinX..MaxX, MinY..MaxY box is appended to
 		/// NewGridWellDataList, and its value is copied to the same position in the returned
 		/// matrix. Cells outside the box stay 0. row and col end up holding the one-based position
 		/// of the last cell found inside the box.
@@ -224,9 +224,9 @@ namespace telnetia.gwcontour.model
 
 			int con = 0;
 
-			for (int i = 0 ; i < this.dataMatrix.GetLength(0) ; i++)
+			for (int j = 0 ; j< this.dataMatrix.GetLength(1) ; j++)
 			{
-				for (int j = 0 ; j< this.dataMatrix.GetLength(1) ; j++)
+				for (int i = 0 ; i < this.dataMatrix.GetLength(0) ; i++)
 				{
 					if ((((WellData) this.WellDataList[con]).X <= MaxX) && (((WellData) this.WellDataList[con]).X >= MinX) &&
 						(((WellData) this.WellDataList[con]).Y <= MaxY) && (((WellData) this.WellDataList[con]).Y >= MinY))

@@ -43,7 +43,7 @@ namespace telnetia.gwcontour.model
 		{
 			base.SetDefaultSettings();
 			this.MagX = 1.0f;
-			this.MagY = 2.0f;
+			this.MagY = 1.0f;
 			this.MagZ = 1.0f;
 			this.NoValue = 3.0f;
 			this.Tautness_1 = 1.0f;

@@ -2,7 +2,7 @@
  * Wraps a System.Data.DataSet as a grid of string cells addressed by row and column and kept only
  * in its first table. The table is created lazily by the first setValue and grows to fit any row
  * and column written, so NumRows, NumCols and GetValue need at least one setValue first. A
- * per-column editable flag array is built on first use from the column count at that moment.
+ * per-column editable flag array is built on first use and grows with the columns.
  */
 using System.Data;
 
@@ -55,10 +55,20 @@ namespace telnetia.gwcontour.model
 		{
 			if (editableColumns == null)
 			{
-				// Sized once from NumCols with every flag true; columns added later by setValue
-				// are not covered, so their indexes throw IndexOutOfRangeException here.
+				// Sized from NumCols with every flag true; columns added later by setValue are
+				// covered by the growth below.
 				editableColumns = new bool[this.NumCols];
 				for (int i = 0; i < editableColumns.Length; i++)
+				{
+					editableColumns[i] = true;
+				}
+			}
+			else if (editableColumns.Length < this.NumCols)
+			{
+				// Columns added since keep the earlier flags and start editable.
+				int known = editableColumns.Length;
+				System.Array.Resize(ref editableColumns, this.NumCols);
+				for (int i = known; i < editableColumns.Length; i++)
 				{
 					editableColumns[i] = true;
 				}

@@ -87,7 +87,7 @@ namespace telnetia.gwcontour.model
 			}
 			set
 			{
-				if (!(value > (double)-MAXIMUMX) && !(value < (double)MAXIMUMX))
+				if (!(value > (double)-MAXIMUMX) || !(value < (double)MAXIMUMX))
 				{
 					throw new GWException("model.outOfRange");
 				}				
@@ -107,7 +107,7 @@ namespace telnetia.gwcontour.model
 			}
 			set
 			{
-				if (!(value > (double)-MAXIMUMY) && !(value < (double)MAXIMUMY))
+				if (!(value > (double)-MAXIMUMY) || !(value < (double)MAXIMUMY))
 				{
 					throw new GWException("model.outOfRange");
 				}
@@ -127,7 +127,7 @@ namespace telnetia.gwcontour.model
 			}
 			set
 			{
-				if (!(value > (double)-MAXIMUMX) && !(value < (double)MAXIMUMX))
+				if (!(value > (double)-MAXIMUMX) || !(value < (double)MAXIMUMX))
 				{
 					throw new GWException("model.outOfRange");
 				}
@@ -147,7 +147,7 @@ namespace telnetia.gwcontour.model
 			}
 			set
 			{
-				if (!(value > (double)-MAXIMUMY) && !(value < (double)MAXIMUMY))
+				if (!(value > (double)-MAXIMUMY) || !(value < (double)MAXIMUMY))
 				{
 					throw new GWException("model.outOfRange");
 				}

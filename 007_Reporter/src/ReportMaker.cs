@@ -1862,6 +1862,8 @@ namespace Reporter
             {
                 System.Drawing.Image image = System.Drawing.Image.FromFile(fileName);
                 Bitmap bitmap = new Bitmap(image);
+                // The copy keeps the picture, so the file is released at once.
+                image.Dispose();
                 Shape shape = new BitMapShape(bitmap);
 
                 if (shape != null)
@@ -2489,6 +2491,8 @@ namespace Reporter
 				GetSelectedShapeEditor().changeZoomToPrint(1d);
 
 				// Takes the editor control's Width and Height after the zoom change.
+				if (StockBitMap != null)
+					StockBitMap.Dispose();
 				StockBitMap = new Bitmap(GetSelectedShapeEditor().Width, GetSelectedShapeEditor().Height);
 				Graphics g = Graphics.FromImage(StockBitMap);
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
@@ -2497,9 +2501,10 @@ namespace Reporter
 
                 // Fills the bitmap white first, so areas the page does not paint print white
                 // instead of transparent.
-                g.FillRectangle(new SolidBrush(Color.White), 0, 0, StockBitMap.Width, StockBitMap.Height);
+                g.FillRectangle(Brushes.White, 0, 0, StockBitMap.Width, StockBitMap.Height);
 
 				GetSelectedShapeEditor().DoPaint(g);
+				g.Dispose();
 
 				StockBitMap.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
 
@@ -2518,6 +2523,7 @@ namespace Reporter
 				{
 					Print.PrintController.Instance.PrintImage(printDocument1, memStream);
 				}
+				memStream.Dispose();
 			}
 			catch (System.Drawing.Printing.InvalidPrinterException)
 			{
@@ -2942,7 +2948,12 @@ namespace Reporter
 			// Set before OpenReport, so CloseCurrentReport keeps ReportName and OpenReport
 			// replaces the template layer instead of renaming the report.
 			Type = ReportType.ChangingTemplate;
-			OpenReport(TemplateName);
+			if (!OpenReport(TemplateName))
+			{
+				// The report was left as it was, so its shapes are not added again.
+				Type = ReportType.ReportBasedOnATemplate;
+				return;
+			}
 
 			bool Exist = false;
 			foreach (Shape p in Shapes)

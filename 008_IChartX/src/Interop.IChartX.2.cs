@@ -288,8 +288,8 @@ namespace IChartX
                 // only one left. For example, with two handlers attached, the first removal sees 2
                 // and keeps the connection open, and the second sees 1 and releases it. The list
                 // is null before the first add and after the last removal, so a call at those
-                // times fails here.
-                int count = m_aEventSinkHelpers.Count;
+                // times sees count 0 and changes nothing.
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -350,7 +350,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -401,7 +401,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -450,7 +450,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -498,7 +498,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -546,7 +546,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -594,7 +594,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -641,7 +641,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -690,7 +690,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -739,7 +739,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -786,7 +786,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -835,7 +835,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -882,7 +882,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -930,7 +930,7 @@ namespace IChartX
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     IChartXEvents_SinkHelper helper = (IChartXEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -962,12 +962,12 @@ namespace IChartX
 
 
         /// <summary>
-        /// Runs Finalize directly, then SuppressFinalize keeps the garbage collector from calling
-        /// the finalizer a second time for this instance.
+        /// Runs the finalizer's cleanup directly, then SuppressFinalize keeps the garbage collector
+        /// from calling the finalizer a second time for this instance.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             GC.SuppressFinalize(this);
         }
     }

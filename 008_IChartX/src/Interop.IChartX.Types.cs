@@ -105,8 +105,13 @@ namespace IChartX
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private UCOMIConnectionPoint m_ConnectionPoint;
 
+        ~IChartXEvents_EventProvider()
+        {
+            ReleaseSinks();
+        }
+
         /// <summary>Unadvises every sink still connected and releases the connection point.</summary>
-        private void Finalize()
+        private void ReleaseSinks()
         {
             lock (this)
             {

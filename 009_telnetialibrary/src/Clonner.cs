@@ -3,7 +3,8 @@
  * Clone, and primitives and strings are returned as they are. Lists, dictionaries and one- or
  * two-dimensional arrays are copied element by element. Any other object is created through its
  * parameterless constructor, and every instance field, including inherited ones, is filled with a
- * clone of the original's value. The type tests look interfaces up by name, and
+ * clone of the original's value; an object met again in the same graph gets the copy already made.
+ * The type tests look interfaces up by name, and
  * getFieldsFromAllHierarchy walks the base-type chain to collect the fields.
  */
 using System;
@@ -26,6 +27,15 @@ namespace telnetia.library
         
 		//realiza a clonagem de um objeto
 		public static Object clone(Object root)
+		{
+			return clone(root, new Hashtable(new IdentityComparer()));
+		}
+
+		/// <summary>
+		/// copies maps each object already met in this clone to its copy, so an object reached
+		/// again, such as a parent that its child points back to, gets that same copy.
+		/// </summary>
+		private static Object clone(Object root, Hashtable copies)
 		{
 			// Null yields null, which also ends the recursion for null fields and null elements.
 			if(root == null) return null;
@@ -79,7 +89,7 @@ namespace telnetia.library
 					//array list
 					IList newArrayList = (IList)Activator.CreateInstance(rootType);
 					foreach(Object obj in root_container)
-						newArrayList.Add(clone(obj));
+						newArrayList.Add(clone(obj, copies));
 					return newArrayList;
 				}
 				else if(isIDictionary(rootType))
@@ -87,8 +97,9 @@ namespace telnetia.library
 					//hashtable . A posição onde o objeto será posicionado não precisa ser a mesma.
 					IDictionary newHashtable = (IDictionary)Activator.CreateInstance(rootType);
 					//dictionaryentry
-					foreach(DictionaryEntry entry in root_container)
-						newHashtable.Add(clone(entry.Key), clone(entry.Value));
+					// Enumerated as an IDictionary, a generic dictionary also yields DictionaryEntry.
+					foreach(DictionaryEntry entry in (IDictionary)root)
+						newHashtable.Add(clone(entry.Key, copies), clone(entry.Value, copies));
 					return newHashtable;
 				}
 				else if(rootType.IsArray)
@@ -101,14 +112,14 @@ namespace telnetia.library
 					if(rootArray.Rank == 1)
 					{
 						for(int i = 0; i < rootArray.Length; i++)
-							newArray.SetValue(clone(rootArray.GetValue(i)), i);
+							newArray.SetValue(clone(rootArray.GetValue(i), copies), i);
 					}
 					else if(rootArray.Rank == 2)
 					{
 						for(int i = 0; i < rootArray.GetLength(0); i++)
 						{
 							for(int j = 0; j < rootArray.GetLength(1); j++)
-								newArray.SetValue(clone(rootArray.GetValue(i, j)), i, j);
+								newArray.SetValue(clone(rootArray.GetValue(i, j), copies), i, j);
 						}
 					}
 					return newArray;
@@ -118,7 +129,8 @@ namespace telnetia.library
 			}
 			//se nao for nenhum tipo especial, cria o objeto com o construtor sem parâmetros
 			//e copia clones de todos os seus campos
-            Object root_copy = null;
+            Object root_copy = copies[root];
+			if(root_copy != null) return root_copy;
 			try
 			{
 				root_copy = Activator.CreateInstance(rootType); 
@@ -130,6 +142,7 @@ namespace telnetia.library
 				// type name.
 				throw new Exception(message, ex);
 			}
+			copies[root] = root_copy;
             
 			//depois de criado o root_copy, pegar os fields do root e root_copy
 			//e atribuir em root_copy os elementos de root que foram clonados
@@ -143,7 +156,7 @@ namespace telnetia.library
 			{
 				FieldInfo root_field = (FieldInfo)rootFields[i];
 				//fields estão dentro do objeto, irei apenas mudar os seus valores
-				root_copyFields[i].SetValue(root_copy, clone(root_field.GetValue(root)));
+				root_copyFields[i].SetValue(root_copy, clone(root_field.GetValue(root), copies));
 			}
 			return root_copy;
 		}
@@ -212,6 +225,19 @@ namespace telnetia.library
 			}
 			return result;
 		}
-		
+
+		/// <summary>Matches an object only with itself, whatever its Equals says.</summary>
+		private class IdentityComparer : IEqualityComparer
+		{
+			public new bool Equals(Object x, Object y)
+			{
+				return x == y;
+			}
+
+			public int GetHashCode(Object obj)
+			{
+				return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
+			}
+		}
 	}
 }

@@ -104,43 +104,49 @@ namespace telnetia.library
 			}
 			ChangeToTemporatyCulture(locale);
 
-			int startIndex = 1;	//when root has version node, this startIndex will become 2
-			string fileVersion = "v1.0.0.3";
-
-            if(rootNode.ChildNodes[1].Name.Equals("Version"))
-			{
-				fileVersion = rootNode.ChildNodes[1].InnerText;
-				startIndex = 2;
-			}
-
-			if(fConverter != null)
-			{
-				//this will convert all objects contained in the xmlFile to comply
-				//with structure of the library it is being used by.
-				fConverter.Convert(rootNode.ChildNodes[startIndex+1], rootNode.ChildNodes[startIndex], curVersion, fileVersion);
-			}
-			try 
-			{
-				assemblyNames = LoadAssemblyNames(rootNode.ChildNodes[startIndex]);
-			} 
-				catch (Exception e)
-			{
-				throw new FormatException("Error loading assembly names.", e);
-			}
-
 			//create an object from the xmlFile
 			object deserializedObject = null;
-			try 
+			try
 			{
-				deserializedObject = readObject(rootNode.ChildNodes[startIndex+1]);
-			} 
-			catch (Exception e)
-			{
-				throw e;
-			}
+				int startIndex = 1;	//when root has version node, this startIndex will become 2
+				string fileVersion = "v1.0.0.3";
 
-			//revert to actual culture to prevent unexpected behavior from program
-			BackToActualCulture();
+				if(rootNode.ChildNodes[1].Name.Equals("Version"))
+				{
+					fileVersion = rootNode.ChildNodes[1].InnerText;
+					startIndex = 2;
+				}
+
+				if(fConverter != null)
+				{
+					//this will convert all objects contained in the xmlFile to comply
+					//with structure of the library it is being used by.
+					fConverter.Convert(rootNode.ChildNodes[startIndex+1], rootNode.ChildNodes[startIndex], curVersion, fileVersion);
+				}
+				try 
+				{
+					assemblyNames = LoadAssemblyNames(rootNode.ChildNodes[startIndex]);
+				} 
+					catch (Exception e)
+				{
+					throw new FormatException("Error loading assembly names.", e);
+				}
+
+				try 
+				{
+					deserializedObject = readObject(rootNode.ChildNodes[startIndex+1]);
+				} 
+				catch (Exception e)
+				{
+					throw e;
+				}
+			}
+			finally
+			{
+				//revert to actual culture to prevent unexpected behavior from program, also
+				//when the file fails to read
+				BackToActualCulture();
+			}
 			return deserializedObject;
 		}
 
@@ -192,7 +198,8 @@ namespace telnetia.library
 			{
 				result = objectsCache[(node.Attributes[2] as XmlNode).Value];
 			}
-			else if(!(node.Attributes[0] as XmlNode).Value.Equals("null"))
+			// A null list or array element is written as a bare null node and reads as null.
+			else if(!node.Name.Equals("null") && !(node.Attributes[0] as XmlNode).Value.Equals("null"))
 			{
 				string type = node.Name;
 				//special case for Bitmap and Font since they don't have a default constructor
@@ -211,13 +218,15 @@ namespace telnetia.library
 					else
 						result = Activator.CreateInstance((string) assemblyNames[type], parseTypeNameToActivate(type)).Unwrap();
 
+					//cached before its members are read, so a member that refers back to it finds it
+					objectsCache.Add((node.Attributes[0] as XmlNode).Value, result);
 					FieldInfo[] fInfo = Clonner.getFieldsFromAllHierarchy(result);
 					XmlNodeList nodeList = node.ChildNodes;
 					ReadObjectMembers(nodeList, fInfo, result);
 				}
 				
 				//to help preventing reference cycles
-				objectsCache.Add((node.Attributes[0] as XmlNode).Value, result);
+				objectsCache[(node.Attributes[0] as XmlNode).Value] = result;
 			}
 			return result;
 		}
@@ -499,6 +508,10 @@ namespace telnetia.library
 			{
 				return Convert.ToByte(val);
 			}
+			if(t.Equals(typeof(char)) || t.Equals(typeof(sbyte)) || t.Equals(typeof(UInt16)) || t.Equals(typeof(UInt32)) || t.Equals(typeof(UInt64)))
+			{
+				return Convert.ChangeType(val, t);
+			}
 			throw new FormatException("Unexpected primitive type during conversion");
 		}
 
@@ -554,6 +567,8 @@ namespace telnetia.library
 			StringBuilder fileSerialization = null;
 
 			assemblyNames = new Hashtable();
+			//each file holds all its objects, not references to those of an earlier save
+			objectsCache.Clear();
 			try
 			{
 				string initString = "<?xml version=\"1.0\" ?> \n<!-- <?" + prodName + " version=\"" + version +
@@ -877,7 +892,7 @@ namespace telnetia.library
 						{
 							xmlString.Append(tabs + "<Primitive Name=\"" + objFields[i].Name + "\" "
 								+ "Type=\"" + objFields[i].GetValue(obj).GetType() + "\" Value=\""
-								+ objFields[i].GetValue(obj) + "\" />\n");
+								+ System.Security.SecurityElement.Escape((string)objFields[i].GetValue(obj)) + "\" />\n");
 						}
 						else
 						{
@@ -957,6 +972,12 @@ namespace telnetia.library
 					return true;
 				case "System.String":
 					return true;
+				case "System.Char":
+				case "System.SByte":
+				case "System.UInt16":
+				case "System.UInt32":
+				case "System.UInt64":
+					return true;
 			}
 			return false;
 		}
@@ -979,12 +1000,15 @@ namespace telnetia.library
 			//case 1: array
 			// there are so many special cases for Arrays because getting it's dimensionallity on the fly
 			// is not trivial
-			if( Clonner.isIEnumerable(field.FieldType))
+			// The value's own type decides, so a collection held in a field declared as object is
+			// written too.
+			Type valueType = field.GetValue(obj).GetType();
+			if( Clonner.isIEnumerable(valueType))
 			{
 				xmlString.Append(parseObjectStringBuilder(field.GetValue(obj), field.GetValue(obj).GetType(), field.Name, tabs, counter));
 
 				counter++;
-				if(field.FieldType.IsArray)
+				if(valueType.IsArray)
 				{
 					Array array = (Array)field.GetValue(obj);
 					if(array.Rank == 1)
@@ -1065,7 +1089,7 @@ namespace telnetia.library
 				{
 					IEnumerable enumera = (IEnumerable)field.GetValue(obj);
 					//IList case, ArrayList is an example of an IList
-					if(Clonner.isIList(field.FieldType) || field.FieldType.Equals(typeof(IList)))
+					if(Clonner.isIList(valueType) || field.FieldType.Equals(typeof(IList)))
 					{
 						foreach(object enumObj in enumera)
 						{
@@ -1083,7 +1107,7 @@ namespace telnetia.library
 							}
 						}
 					}
-					else if(Clonner.isIDictionary(field.FieldType))
+					else if(Clonner.isIDictionary(valueType))
 					{
 						foreach(object dObj in enumera)
 						{

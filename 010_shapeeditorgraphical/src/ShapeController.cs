@@ -188,7 +188,7 @@ namespace shapeeditor.graphical
 				currentComponent.paint(g, zoom);
 				
 			}
-			Pen selectPen=new Pen(Color.Black,1);
+			Pen selectPen=Pens.Black;
 			
 			if(selectedComponent != null)
 				
@@ -201,7 +201,7 @@ namespace shapeeditor.graphical
 						g.DrawRectangle(selectPen, selectionRetangle);
 					Rectangle[] resizeMarks = currentSelectedComponent.GetResizeMarks(selectionRetangle);
 					foreach(Rectangle resizeMark in resizeMarks)
-						g.FillRectangle(new SolidBrush(Color.Black),new Rectangle(resizeMark.X, resizeMark.Y, resizeMark.Width, resizeMark.Height));
+						g.FillRectangle(Brushes.Black,new Rectangle(resizeMark.X, resizeMark.Y, resizeMark.Width, resizeMark.Height));
 				}
 			
 		}
@@ -332,8 +332,8 @@ namespace shapeeditor.graphical
 			}
 		}
 		/// <summary>
-		/// Each non-primary shape gets (location + delta) / zoom: X 100 with deltaX 10 gives 110 at
-		/// zoom 1 and 55 at zoom 2.
+		/// Each non-primary shape gets location + delta / zoom: X 100 with deltaX 10 gives 110 at
+		/// zoom 1 and 105 at zoom 2.
 		/// </summary>
 		public void MoveAnotherSelectedShape(int deltaX, int deltaY, double zoom)
 		{
@@ -342,7 +342,7 @@ namespace shapeeditor.graphical
 			{
 				if(currentSelectedComponent != SelectComponent(0))
 				{
-					location = new Point((int)((currentSelectedComponent.Location.X + deltaX)/zoom), (int) ((currentSelectedComponent.Location.Y + deltaY)/zoom));
+					location = new Point((int)(currentSelectedComponent.Location.X + deltaX/zoom), (int) (currentSelectedComponent.Location.Y + deltaY/zoom));
 					currentSelectedComponent.Location = location;
 				}
 			}

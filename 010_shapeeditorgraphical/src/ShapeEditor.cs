@@ -501,7 +501,7 @@ namespace shapeeditor.graphical
 
 		/// <summary>
 		/// The dialog is preloaded only when the shape already has content, and its text, font and
-		/// colour are then written back into the shape whichever button closed it.
+		/// colour are written back into the shape only when it is closed with OK.
 		/// </summary>
 		public System.Windows.Forms.DialogResult ShowTextEditor(TextShape shape)
 		{
@@ -518,10 +518,14 @@ namespace shapeeditor.graphical
 				Text tx;
 				DialogResult dialogResult = editTextDialog.ShowDialog(this);
 			
-				tx.Font = editTextDialog.FontChoosed;
-				tx.Content = editTextDialog.TextEntered;
-				tx.Color = editTextDialog.Color;
-				shape.Text = tx;
+				if (dialogResult == DialogResult.OK)
+				{
+					tx.Font = editTextDialog.FontChoosed;
+					tx.Content = editTextDialog.TextEntered;
+					tx.Color = editTextDialog.Color;
+					shape.Text = tx;
+				}
+				editTextDialog.Dispose();
 				
 				// The label is set by contextMenu1_Popup; Add text means the shape had no content,
 				// so even a cancelled dialog counts as a change, while editing existing text
@@ -744,8 +748,8 @@ namespace shapeeditor.graphical
 					if(this.resizing)
 					{
 						// Resizes the first selected shape through CallResize, then passes its
-						// change in height and width divided by Zoom to the other selected shapes;
-						// at zoom 2, a height going from 100 to 140 gives vHeight 20.
+						// change in height and width, already in page units, to the other selected
+						// shapes; a height going from 100 to 140 gives vHeight 40 at any zoom.
 						this.resizeRateX = p.X - this.initialResizeX;					
 						this.resizeRateY = p.Y - this.initialResizeY;
 						int heightAntes = controller.SelectComponent(0).Height;
@@ -754,8 +758,8 @@ namespace shapeeditor.graphical
 						
 						int Height = controller.SelectComponent(0).Height;						
 						int Width = controller.SelectComponent(0).Width;
-						int vHeight = (int) ((Height - heightAntes)/this.Zoom);
-						int vWidth = (int) ((Width - widthAntes)/this.Zoom);				
+						int vHeight = Height - heightAntes;
+						int vWidth = Width - widthAntes;				
 						if(this.controller.SelectedComponent.Count>0)
 						{	    
 							controller.ResizeAnotherSelectShapes((int)vHeight,(int)vWidth);
@@ -1010,7 +1014,7 @@ namespace shapeeditor.graphical
 				{
 					memoryGraphics.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 					this.memoryGraphics.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-					this.memoryGraphics.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), 0, 0, this.Width, this.Height);
+					this.memoryGraphics.Graphics.FillRectangle(System.Drawing.Brushes.White, 0, 0, this.Width, this.Height);
 					this.controller.drawComponents(this.memoryGraphics.Graphics);
 					memoryGraphics.Render(g);
 				}
@@ -1326,6 +1330,7 @@ namespace shapeeditor.graphical
 						if(isDefault && this.DefaultConfigurationChanged!=null){
 							this.DefaultConfigurationChanged(editorStyleDialog.Configuration);
 						}
+						editorStyleDialog.Dispose();
 					}                       
 					else if(selectedShape is TextShape){
 						this.ShowTextEditor((TextShape)selectedShape);	
@@ -1464,6 +1469,7 @@ namespace shapeeditor.graphical
 					shapeTemp.Text = tx;
 					this.Modified = true;
 				}
+				fontDialog.Dispose();
 			}
 			catch(Exception ex)
 			{

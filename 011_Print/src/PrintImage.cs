@@ -55,10 +55,13 @@ namespace Print
             {
                 ToPage = objPrintDoc.PrinterSettings.ToPage;
             }
+            // A chosen range is kept within the tiles; a range with no tile in it prints nothing.
+            FromPage = Math.Max(FromPage, 1);
+            ToPage = Math.Min(ToPage, al.Count);
 
             try
             {
-                if (objPrintDoc.PrinterSettings.IsValid)
+                if (objPrintDoc.PrinterSettings.IsValid && FromPage <= ToPage)
                 {
                     objPrintDoc.Print();
                 }
@@ -66,8 +69,12 @@ namespace Print
             finally
             {
                 // The document is shared between jobs, so this job's handler leaves with it, even
-                // when the print fails.
+                // when the print fails, and its tiles are released.
                 objPrintDoc.PrintPage -= new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
+                foreach (Image tile in al)
+                {
+                    tile.Dispose();
+                }
             }
         }
 
@@ -134,12 +141,18 @@ namespace Print
                     }
                     y += heightPage;
                 } while (y < hImageSource);
+                imgParent.Dispose();
             }
             catch (Exception e)
             {
-                // On any failure the message is written to the console and the tiles made so far
-                // are returned.
+                // On any failure the message is written to the console, the tiles made so far
+                // are released and the failure goes on to the caller.
                 Console.WriteLine(e.Message);
+                foreach (Image tile in list)
+                {
+                    tile.Dispose();
+                }
+                throw;
             }
 
             return list;

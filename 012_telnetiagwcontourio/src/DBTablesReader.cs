@@ -27,9 +27,9 @@ namespace telnetia.gwcontour.io
 		{
 			RawData rd = new RawData();
 
+			OleDbConnection connection = new OleDbConnection();
 			try
 			{
-				OleDbConnection connection = new OleDbConnection();
 				connection.ConnectionString = connectionString;
 				connection.Open();
 				// delimiter[0] is the table name. Doubling any ']' keeps it inside the bracket
@@ -58,11 +58,16 @@ namespace telnetia.gwcontour.io
 				}
 			}
 
-			catch(Exception)
+			catch(Exception e)
 			{
+				// A missing table or a connection that fails to open is reported, not returned as
+				// an empty RawData.
+				throw new IOException(IOException.IOErrorCode.IORead_Err, null, connectionString, e);
 			}
-			// Any failure is absorbed here, so the caller gets the empty RawData created above
-			// instead of an exception.
+			finally
+			{
+				connection.Close();
+			}
 			return rd;
 		}
 
@@ -78,16 +83,22 @@ namespace telnetia.gwcontour.io
 			ArrayList aNombresTablas = new ArrayList();
 
 			OleDbConnection conn = new OleDbConnection(sConnString);
-			conn.Open();
-			//The array to hold the restriction values, unset elements default to null
-			DataTable table = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables,new object[] {null,null,null,"TABLE"});
-			// The fourth restriction filters on TABLE_TYPE, so only plain tables are listed, not
-			// views or system tables.
-			for (int i=0; i<table.Rows.Count;i++)
+			try
 			{
-				aNombresTablas.Add(table.Rows[i]["TABLE_NAME"].ToString());
+				conn.Open();
+				//The array to hold the restriction values, unset elements default to null
+				DataTable table = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables,new object[] {null,null,null,"TABLE"});
+				// The fourth restriction filters on TABLE_TYPE, so only plain tables are listed, not
+				// views or system tables.
+				for (int i=0; i<table.Rows.Count;i++)
+				{
+					aNombresTablas.Add(table.Rows[i]["TABLE_NAME"].ToString());
+				}
 			}
-			conn.Close();
+			finally
+			{
+				conn.Close();
+			}
 
 			return aNombresTablas;
 		}

@@ -188,10 +188,9 @@ namespace telnetia.gwcontour.io
             }
             catch (System.Exception e)
             {
-                // An IOException already raised by a reader keeps its own code. Anything else is
-                // wrapped as IORead_FileTypeErr with the connection string, which is null for
-                // text, shapefile and clipboard reads. Table reads never reach this path on
-                // failure, because DBTablesReader absorbs its own exceptions.
+                // An IOException already raised by a reader, such as a failed table read, keeps
+                // its own code. Anything else is wrapped as IORead_FileTypeErr with the connection
+                // string, which is null for text, shapefile and clipboard reads.
                 if (e is IOException)
                 {
                     throw e;

@@ -69,8 +69,8 @@ namespace telnetia.gwcontour.io
 					throw new GWException("general.error","Cannot read from generated file from interpolation.");
 				}
 
-				indexLower[0] = myArr.GetLowerBound(1);
-				indexUpper[0] = myArr.GetUpperBound(1);
+				indexLower[0] = myArr.GetLowerBound(0);
+				indexUpper[0] = myArr.GetUpperBound(0);
 
 				for ( int i=indexLower[0]; i<indexUpper[0]; i++)
 				{
@@ -88,8 +88,8 @@ namespace telnetia.gwcontour.io
 					throw new GWException("general.error","Cannot read from generated file from interpolation.");
 				}
 
-				indexLower[0] = myArr.GetLowerBound(1);
-				indexUpper[0] = myArr.GetUpperBound(1);
+				indexLower[0] = myArr.GetLowerBound(0);
+				indexUpper[0] = myArr.GetUpperBound(0);
 
 				for ( int i=indexLower[0]; i<indexUpper[0]; i++)
 				{

@@ -56,8 +56,9 @@ namespace telnetia.gwcontour.io
 			oleCon = new OleDbConnection(cn);
 			oleCon.Open();
 
-			string consulta = string.Format("SELECT * FROM {0}",file);
-			string consulta1 = string.Format("SELECT Count(*) FROM {0}",file);
+			// The table name is bracket-quoted, so a base name with a space or hyphen still names it.
+			string consulta = string.Format("SELECT * FROM [{0}]",file.Replace("]", "]]"));
+			string consulta1 = string.Format("SELECT Count(*) FROM [{0}]",file.Replace("]", "]]"));
 
 
 			String iType;
@@ -201,6 +202,7 @@ namespace telnetia.gwcontour.io
 			leitor.Close();
 			oleCon.Close();
 			rawdata.Close();
+			index_reader.Close();
 			// The coordinate columns are locked and every attribute column stays editable.
 			dataGrid.setColunmEditable(0,false);
 			dataGrid.setColunmEditable(1,false);

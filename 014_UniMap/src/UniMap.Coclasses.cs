@@ -64,8 +64,13 @@ namespace UniMap
 
     internal sealed partial class IUniMapObjectEvents_EventProvider
     {
-        /// <summary>Disconnects every sink that was connected; Dispose calls it.</summary>
-        private void Finalize()
+        ~IUniMapObjectEvents_EventProvider()
+        {
+            ReleaseSinks();
+        }
+
+        /// <summary>Disconnects every sink that was connected; Dispose and the finalizer call it.</summary>
+        private void ReleaseSinks()
         {
             if (m_ConnectionPoint == null) return;
             foreach (IUniMapObjectEvents_SinkHelper sink in m_aEventSinkHelpers)

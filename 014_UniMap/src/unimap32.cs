@@ -84,7 +84,7 @@ namespace UniMap
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseSinks();
 			System.GC.SuppressFinalize(this);
 		}
 

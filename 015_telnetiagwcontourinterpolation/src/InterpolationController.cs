@@ -388,7 +388,7 @@ namespace telnetia.gwcontour.interpolation
                 di.InterpolationSetting.InputFile = System.IO.Path.GetTempFileName();
 	            // Each run gets new temporary files, which Path.GetTempFileName creates empty. The
 	            // paths stay in the settings, where the writer and the grid reader pick them up;
-	            // only the input file is deleted afterwards.
+	            // both files are deleted afterwards, whether or not the run succeeds.
 	            di.InterpolationSetting.OutputFile = System.IO.Path.GetTempFileName();
 	
 	            switch(di.Method)
@@ -429,8 +429,6 @@ namespace telnetia.gwcontour.interpolation
                         di.CountourLineSettings.IntervalValue));
 	            }
 
-			    //delete temp files
-	            System.IO.File.Delete(di.InterpolationSetting.InputFile);
 			}
 			catch(Exception e)
 			{
@@ -458,6 +456,9 @@ namespace telnetia.gwcontour.interpolation
 				di.InterpolationSetting.MaxY = maxY;
 				di.InterpolationSetting.XNodes = xNodes;
 				di.InterpolationSetting.YNodes = yNodes;
+			    //delete temp files
+	            System.IO.File.Delete(di.InterpolationSetting.InputFile);
+	            System.IO.File.Delete(di.InterpolationSetting.OutputFile);
 			}
 
 		    if(exception != null)

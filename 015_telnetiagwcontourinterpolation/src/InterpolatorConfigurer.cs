@@ -158,13 +158,13 @@ namespace telnetia.gwcontour.interpolation
 		
 		public float MaxValue
 		{
-			get {return TELNETIAConverter.ToInt(getItem("00054")); } 
+			get {return TELNETIAConverter.ToFloat(getItem("00054")); } 
 			set { setItem(value.ToString(),"00054"); }
 		}
 		
 		public float MinValue
 		{
-			get {return TELNETIAConverter.ToInt(getItem("00053")); }
+			get {return TELNETIAConverter.ToFloat(getItem("00053")); }
 			set { setItem(value.ToString(),"00053"); }
 		}
 		
@@ -194,13 +194,13 @@ namespace telnetia.gwcontour.interpolation
 		
 		public float MaxTrimming
 		{
-			get {return TELNETIAConverter.ToInt(getItem("0014")); } 
+			get {return TELNETIAConverter.ToFloat(getItem("0014")); } 
 			set { setItem(value.ToString(),"0014"); }
 		}
 		
 		public float MinTrimming
 		{
-			get {return TELNETIAConverter.ToInt(getItem("0013")); }
+			get {return TELNETIAConverter.ToFloat(getItem("0013")); }
 			set { setItem(value.ToString(),"0013"); }
 		}
 

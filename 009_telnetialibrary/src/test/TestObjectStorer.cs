@@ -26,6 +26,7 @@ namespace telnetia.library.test
 			os.Save(customer, file, "telnetia library", "1.0.0");
 			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 			object readCustomer = os.ReadObject(file, null, "1.0.0");
+			File.Delete(file);
 			Assert.Equals(customer, readCustomer);
 		}
 

@@ -80,6 +80,32 @@ namespace telnetia.gwcontour.infra.util.test
 			Assert.Equals(clonnedObject[0], originalObject[0]);
 			Assert.Equals(clonnedObject[1], originalObject[1]);
 		}
+
+		/// <summary>
+		/// A child that points back to its parent, and a generic dictionary.
+		/// </summary>
+		[csUnit.Test]
+		public void BackReferenceAndDictionary()
+		{
+			Node parent = new Node();
+			parent.child = new Node();
+			parent.child.parent = parent;
+			Node clonnedObject = (Node) Clonner.clone(parent);
+			Assert.Equals(true, object.ReferenceEquals(clonnedObject, clonnedObject.child.parent));
+			Assert.Equals(false, object.ReferenceEquals(parent, clonnedObject));
+
+			System.Collections.Generic.Dictionary<string, Customer> customers = new System.Collections.Generic.Dictionary<string, Customer>();
+			customers["a"] = new Customer("alice");
+			System.Collections.Generic.Dictionary<string, Customer> clonnedCustomers = (System.Collections.Generic.Dictionary<string, Customer>) Clonner.clone(customers);
+			Assert.Equals(customers["a"], clonnedCustomers["a"]);
+			Assert.Equals(false, object.ReferenceEquals(customers["a"], clonnedCustomers["a"]));
+		}
+	}
+
+	public class Node
+	{
+		public Node parent;
+		public Node child;
 	}
 
 	/// <summary>
