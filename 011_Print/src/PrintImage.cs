@@ -1,8 +1,8 @@
 /*
  * Cuts a bitmap from a stream into paper-sized tiles and prints one tile per page. PrintInPages
  * builds the tile list, subscribes the page handler and sets the first and last page before
- * calling Print, and unsubscribes the handler afterwards. The handler then advances those fields
- * on each page event.
+ * calling Print, and unsubscribes the handler and releases the tiles afterwards. The handler then
+ * advances those fields on each page event.
  */
 using System;
 using System.Collections.Generic;
