@@ -18,10 +18,10 @@ namespace PaTrackX
     /// most one of the two delegates, so the other callback is ignored by its null check.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class IPaTrackEvents_SinkHelper : PaTrackX.IPaTrackEvents
+    public sealed class IPaTrackEvents_SinkHelper : IPaTrackEvents
     {
-        public PaTrackX.IPaTrackEvents_OnProgressEventHandler m_OnProgressDelegate;
-        public PaTrackX.IPaTrackEvents_OnErrorEventHandler m_OnErrorDelegate;
+        public IPaTrackEvents_OnProgressEventHandler m_OnProgressDelegate;
+        public IPaTrackEvents_OnErrorEventHandler m_OnErrorDelegate;
         /// <summary>
         /// Holds the cookie returned by Advise for this sink; the provider passes it back to
         /// Unadvise when the matching handler is removed.
@@ -57,7 +57,7 @@ namespace PaTrackX
         }
     }
 
-    internal sealed partial class IPaTrackEvents_EventProvider : PaTrackX.IPaTrackEvents_Event, System.IDisposable
+    internal sealed partial class IPaTrackEvents_EventProvider : IPaTrackEvents_Event, System.IDisposable
     {
         private UCOMIConnectionPointContainer m_ConnectionPointContainer;
         /// <summary>
@@ -73,7 +73,7 @@ namespace PaTrackX
         private void Init()
         {
             UCOMIConnectionPoint pCPOut = null;
-            System.Guid g = new System.Guid(new byte[] { 0xd8, 0x3b, 0xdd, 0xc3, 0xcc, 0x2a, 0x43, 0x4f, 0xb4, 0x3b, 0x92, 0xba, 0x14, 0x87, 0x05, 0x2d });
+            System.Guid g = typeof(IPaTrackEvents).GUID;
             // Asks the component's container for the connection point of this event interface;
             // every sink is advised on this one point.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCPOut);
@@ -81,12 +81,11 @@ namespace PaTrackX
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnProgress(PaTrackX.IPaTrackEvents_OnProgressEventHandler newDelegate)
+        public void add_OnProgress(IPaTrackEvents_OnProgressEventHandler newDelegate)
         {
             // Locking on the provider serializes all add and remove calls, so the list, the
             // connection point and the deferred Init stay consistent across threads.
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
                 if (this.m_ConnectionPoint == null)
                 {
@@ -94,7 +93,7 @@ namespace PaTrackX
                 }
                 // Each handler gets its own sink and its own Advise, so adding the same delegate
                 // twice yields two sinks and the handler runs twice per event.
-                PaTrackX.IPaTrackEvents_SinkHelper helper = new PaTrackX.IPaTrackEvents_SinkHelper();
+                IPaTrackEvents_SinkHelper helper = new IPaTrackEvents_SinkHelper();
                 int dwCookie = 0;
                 // The cookie is stored on the sink before the sink enters the list, because
                 // removal finds the sink there and needs the cookie to Unadvise.
@@ -103,13 +102,11 @@ namespace PaTrackX
                 helper.m_OnProgressDelegate = newDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
-            finally { System.Threading.Monitor.Exit(this); }
         }
 
-        public void remove_OnProgress(PaTrackX.IPaTrackEvents_OnProgressEventHandler oldDelegate)
+        public void remove_OnProgress(IPaTrackEvents_OnProgressEventHandler oldDelegate)
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
                 // count is read before any removal, so count <= 1 below means the list held only
                 // the matched sink. With no list, before the first add or after the last removal,
@@ -120,7 +117,7 @@ namespace PaTrackX
                 {
                     do
                     {
-                        PaTrackX.IPaTrackEvents_SinkHelper helper = (PaTrackX.IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                         // Only the first sink whose progress delegate equals oldDelegate is
                         // removed; sinks holding only an error delegate are skipped by the null
                         // check. With progress A and error B added, removing A finds it at index
@@ -145,19 +142,17 @@ namespace PaTrackX
                     while (index < count);
                 }
             }
-            finally { System.Threading.Monitor.Exit(this); }
         }
 
-        public void add_OnError(PaTrackX.IPaTrackEvents_OnErrorEventHandler newDelegate)
+        public void add_OnError(IPaTrackEvents_OnErrorEventHandler newDelegate)
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                PaTrackX.IPaTrackEvents_SinkHelper helper = new PaTrackX.IPaTrackEvents_SinkHelper();
+                IPaTrackEvents_SinkHelper helper = new IPaTrackEvents_SinkHelper();
                 int dwCookie = 0;
                 // As with progress, each error handler gets a separate sink and a separate Advise.
                 this.m_ConnectionPoint.Advise(helper, out dwCookie);
@@ -165,13 +160,11 @@ namespace PaTrackX
                 helper.m_OnErrorDelegate = newDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
-            finally { System.Threading.Monitor.Exit(this); }
         }
 
-        public void remove_OnError(PaTrackX.IPaTrackEvents_OnErrorEventHandler oldDelegate)
+        public void remove_OnError(IPaTrackEvents_OnErrorEventHandler oldDelegate)
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
                 int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
@@ -179,7 +172,7 @@ namespace PaTrackX
                 {
                     do
                     {
-                        PaTrackX.IPaTrackEvents_SinkHelper helper = (PaTrackX.IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                         // Matches error handlers only; the release rules are the same as for
                         // progress removal.
                         if ((helper.m_OnErrorDelegate != null) && helper.m_OnErrorDelegate.Equals(oldDelegate))
@@ -199,7 +192,6 @@ namespace PaTrackX
                     while (index < count);
                 }
             }
-            finally { System.Threading.Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -218,8 +210,8 @@ namespace PaTrackX
         }
     }
 
-    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("PaTrackX.IPaTrackEvents\0\0"), Guid("B0206556-7C08-4D63-ABF0-ABF53788A762")]
-    [TypeLibType((short) 0x0002)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IPaTrackEvents\0\0"), Guid("B0206556-7C08-4D63-ABF0-ABF53788A762")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class PaTrackClass : IPaTrack, PaTrack, IPaTrackEvents_Event
     {
         /// <summary>
@@ -252,15 +244,15 @@ namespace PaTrackX
     /// ComEventInterface makes the runtime handle OnError and OnProgress subscriptions on the
     /// component object through IPaTrackEvents_EventProvider.
     /// </summary>
-    [ComEventInterface(typeof(PaTrackX.IPaTrackEvents), typeof(PaTrackX.IPaTrackEvents_EventProvider))]
+    [ComEventInterface(typeof(IPaTrackEvents), typeof(IPaTrackEvents_EventProvider))]
     public interface IPaTrackEvents_Event
     {
-        event PaTrackX.IPaTrackEvents_OnErrorEventHandler OnError;
+        event IPaTrackEvents_OnErrorEventHandler OnError;
 
-        event PaTrackX.IPaTrackEvents_OnProgressEventHandler OnProgress;
+        event IPaTrackEvents_OnProgressEventHandler OnProgress;
     }
 
-    [ComImport, GuidAttribute("168DA188-6CF9-4EF7-847A-659CEEF39AB0"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("168DA188-6CF9-4EF7-847A-659CEEF39AB0"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IPaTrack
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -268,20 +260,19 @@ namespace PaTrackX
         void Init([In] ref System.Array x_loc, [In] ref System.Array y_loc, [In] ref System.Array kx, [In] ref System.Array ky, [In] ref System.Array porosity, [In] ref System.Array heads, [In] ref System.Array active);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
-        System.Array GetPathLines([In] ref System.Array x, [In] ref System.Array y, [In] ref System.Array times, [In] PaTrackX.TPLDirection direction);
+        System.Array GetPathLines([In] ref System.Array x, [In] ref System.Array y, [In] ref System.Array times, [In] TPLDirection direction);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
-        System.Array GetPathLine([In] double x, [In] double y, [In] ref System.Array times, [In] PaTrackX.TPLDirection direction);
+        System.Array GetPathLine([In] double x, [In] double y, [In] ref System.Array times, [In] TPLDirection direction);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         void GetVelocityAt([In] double x, [In] double y, [In, Out] ref double vx, [In, Out] ref double vy);
     }
 
     /// <summary>
-    /// Interface type 2 marks this as a dispatch-only interface, so the component calls the sink's
-    /// methods by these DispIds.
+    /// A dispatch-only interface: the component calls the sink's methods by these DispIds.
     /// </summary>
-    [ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1000), Guid("C3DD3BD8-2ACC-4F43-B43B-92BA1487052D")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("C3DD3BD8-2ACC-4F43-B43B-92BA1487052D")]
     public interface IPaTrackEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

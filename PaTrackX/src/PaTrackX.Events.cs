@@ -1,7 +1,7 @@
 /*
- * The parts of the particle-tracking component's interop view that the decompiled file lacks: the
- * coclass interface PaTrack, the events of PaTrackClass, the event provider's events (carried by
- * its add_ and remove_ methods) and its release of the sinks on Dispose or finalization.
+ * The parts of the particle-tracking component's interop view beside PaTrackX.cs: the coclass
+ * interface PaTrack, the events of PaTrackClass, the event provider's events (carried by its add_
+ * and remove_ methods) and its release of the sinks on Dispose or finalization.
  */
 using System.Runtime.InteropServices;
 
