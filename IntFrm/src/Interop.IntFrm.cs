@@ -115,30 +115,10 @@ namespace IntFrm
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-            // Guid(byte[]) needs exactly 16 bytes and reads its first three fields in
-            // little-endian order, so this byte sequence is not the printed GUID text in order.
-            System.Guid g = new System.Guid(new byte[] {
-                        68,
-                        64,
-                        180,
-                        213,
-                        71,
-                        120,
-                        212,
-                        17,
-                        155,
-                        187,
-                        0,
-                        224,
-                        41,
-                        34,
-                        119,
-                        48});
+            System.Guid g = new System.Guid("D5B44044-7847-11D4-9BBB-00E029227730");
             // The Guid goes in by reference and the connection point comes back through the out
-            // parameter; the cast on the next line does not change its type.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            // parameter.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -1,5 +1,5 @@
 /*
- * The parts of the gridding component's interop view that the decompiled file lacks: the coclass
+ * The parts of the gridding component's interop view beside Interop.IntFrm.cs: the coclass
  * interface Interpol, the event interfaces, InterpolClass's Settings and the event provider's
  * release of its sinks on Dispose.
  */
