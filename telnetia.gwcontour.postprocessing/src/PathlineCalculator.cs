@@ -50,34 +50,34 @@ namespace telnetia.gwcontour.postprocessing
 
                 for (int i = 0; i < nodesCoords.XCoordinates.Length; i++)
                 {
-                    Xs.SetValue((double)(nodesCoords.XCoordinates[i]), i + 1);
+                    Xs.SetValue(nodesCoords.XCoordinates[i], i + 1);
                 }
 
                 for (int j = 0; j < nodesCoords.YCoordinates.Length; j++)
                 {
-                    Ys.SetValue((double)(nodesCoords.YCoordinates[j]), j + 1);
+                    Ys.SetValue(nodesCoords.YCoordinates[j], j + 1);
                 }
 
                 // Each matrix takes the shape of its own source grid, and no size check is made
                 // between kx, ky, p, h and active.
                 Int32[] matrixLengths = { kx.GetLength(0), kx.GetLength(1) };
-                Array permeabiltyX = Array.CreateInstance(typeof(object), matrixLengths, LowerMatrix);
+                Array permeabilityX = Array.CreateInstance(typeof(object), matrixLengths, LowerMatrix);
 
                 for (int i = 0; i < kx.GetLength(0); i++)
                 {
                     for (int j = 0; j < kx.GetLength(1); j++)
                     {
-                        permeabiltyX.SetValue((float)(kx[i, j]), i + 1, j + 1);
+                        permeabilityX.SetValue(kx[i, j], i + 1, j + 1);
                     }
                 }
 
                 matrixLengths = new Int32[2] { ky.GetLength(0), ky.GetLength(1) };
-                Array permeabiltyY = Array.CreateInstance(typeof(object), matrixLengths, LowerMatrix);
+                Array permeabilityY = Array.CreateInstance(typeof(object), matrixLengths, LowerMatrix);
                 for (int i = 0; i < ky.GetLength(0); i++)
                 {
                     for (int j = 0; j < ky.GetLength(1); j++)
                     {
-                        permeabiltyY.SetValue((float)(ky[i, j]), i + 1, j + 1);
+                        permeabilityY.SetValue(ky[i, j], i + 1, j + 1);
                     }
                 }
 
@@ -88,7 +88,7 @@ namespace telnetia.gwcontour.postprocessing
                 {
                     for (int j = 0; j < p.GetLength(1); j++)
                     {
-                        porosity.SetValue((float)(p[i, j]), i + 1, j + 1);
+                        porosity.SetValue(p[i, j], i + 1, j + 1);
                     }
                 }
 
@@ -99,7 +99,7 @@ namespace telnetia.gwcontour.postprocessing
                 {
                     for (int j = 0; j < h.GetLength(1); j++)
                     {
-                        liveHeads.SetValue((float)(h[i, j]), i + 1, j + 1);
+                        liveHeads.SetValue(h[i, j], i + 1, j + 1);
                     }
                 }
 
@@ -114,12 +114,11 @@ namespace telnetia.gwcontour.postprocessing
                     }
                 }
 
-                pt.Init(ref Xs, ref Ys, ref permeabiltyX, ref permeabiltyY, ref porosity, ref liveHeads, ref activeCells);
+                pt.Init(ref Xs, ref Ys, ref permeabilityX, ref permeabilityY, ref porosity, ref liveHeads, ref activeCells);
             }
             catch (Exception ex)
             {
-                PostProcessingException pe = new PostProcessingException(PostProcessingException.PostProcessingErrorCode.PLine_Init, ex);
-                throw pe;
+                throw new PostProcessingException(PostProcessingException.PostProcessingErrorCode.PLine_Init, ex);
             }
         }
 
@@ -136,8 +135,8 @@ namespace telnetia.gwcontour.postprocessing
 
                 for (int i = 0; i < pPoints.Length; i++)
                 {
-                    pointsX.SetValue((double)(pPoints[i].X), i + 1);
-                    pointsY.SetValue((double)(pPoints[i].Y), i + 1);
+                    pointsX.SetValue(pPoints[i].X, i + 1);
+                    pointsY.SetValue(pPoints[i].Y, i + 1);
                 }
 
                 // One extra slot holds timeLimit after the requested times; with times {10, 20}
@@ -147,10 +146,10 @@ namespace telnetia.gwcontour.postprocessing
 
                 for(int i = 0; i < times.Length; i++)
                 {
-                    t.SetValue((float)times[i], i + 1);
+                    t.SetValue(times[i], i + 1);
                 }
 
-                t.SetValue((float)timeLimit, times.Length + 1);
+                t.SetValue(timeLimit, times.Length + 1);
 
                 TPLDirection dir;
 
@@ -164,7 +163,7 @@ namespace telnetia.gwcontour.postprocessing
                     dir = TPLDirection.pldBackward;
                 }
 
-                Array output = (Array)pt.GetPathLines(ref pointsX, ref pointsY, ref t, dir);
+                Array output = pt.GetPathLines(ref pointsX, ref pointsY, ref t, dir);
 
                 //one array for each particle
                 for (Int32 auxIndex = output.GetLowerBound(0); auxIndex <= output.GetUpperBound(0); auxIndex++)
@@ -250,8 +249,7 @@ namespace telnetia.gwcontour.postprocessing
             }
             catch (Exception ex)
             {
-                PostProcessingException pe = new PostProcessingException(PostProcessingException.PostProcessingErrorCode.PLine_Calc, ex);
-                throw pe;
+                throw new PostProcessingException(PostProcessingException.PostProcessingErrorCode.PLine_Calc, ex);
             }
         }
 
