@@ -226,15 +226,12 @@ namespace IChartX
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint tmp;
             // The GUID identifies the event interface whose connection point is requested from the
             // container.
-            Guid g = new Guid(new byte[] { 0x40, 0x18, 0x18, 190, 0xa4, 170, 0x99, 70, 0x83, 60, 0xb1, 210, 0x1b, 0xeb, 250, 5 });
-            // An error result from FindConnectionPoint surfaces as an exception before the
-            // assignment below. m_ConnectionPoint then stays null, so the next add calls Init
-            // again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (UCOMIConnectionPoint) tmp;
+            Guid g = typeof(IChartXEvents).GUID;
+            // An error result from FindConnectionPoint surfaces as an exception, and
+            // m_ConnectionPoint then stays null, so the next add calls Init again.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             // A new list is created on each Init, replacing the null left behind when the last
             // handler was removed.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -258,14 +255,11 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
                 // Each handler gets its own Advise, so three attached handlers mean three
-                // connections, and the control calls all three helpers on every event. The out
-                // value placed in hr is the connection cookie.
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                // The cookie is kept on the helper because it is the only way Unadvise can find
-                // this particular connection later.
-                sinkHelper.m_dwCookie = hr;
+                // connections, and the control calls all three helpers on every event. The
+                // connection cookie is kept on the helper because it is the only way Unadvise can
+                // find this particular connection later.
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is set after Advise returns. An event the control raises in between
                 // finds the slot null and is skipped.
                 sinkHelper.m_OnMouseDownDelegate = handler;
@@ -332,11 +326,9 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                // The cookie comes back through hr and is stored before the delegate is set,
-                // exactly as for the other events.
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                // The cookie is stored on the helper before the delegate is set, exactly as for
+                // the other events.
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnMouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -385,9 +377,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnMouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -434,9 +424,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSeriesMouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -482,9 +470,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSeriesMouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -531,9 +517,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSeriesMouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -578,9 +562,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnAfterDrawDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -626,9 +608,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnResizeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -662,7 +642,7 @@ namespace IChartX
         }
 
         /// <summary>
-        /// Attaches a double-click handler, storing the cookie returned through hr on the new
+        /// Attaches a double-click handler, storing the cookie returned by Advise on the new
         /// helper.
         /// </summary>
         public void add_OnDblClick(IChartXEvents_OnDblClickEventHandler handler)
@@ -674,9 +654,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnDblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -723,9 +701,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnConstrainedResizeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -771,9 +747,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnClickDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -819,9 +793,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnCanResizeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -867,9 +839,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnZoomEndedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -914,9 +884,7 @@ namespace IChartX
                     this.Init();
                 }
                 IChartXEvents_SinkHelper sinkHelper = new IChartXEvents_SinkHelper();
-                int hr = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out hr);
-                sinkHelper.m_dwCookie = hr;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }

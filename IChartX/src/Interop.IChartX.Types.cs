@@ -1,5 +1,5 @@
 /*
- * The types of the chart control's interop view that the decompiled files use and lack: its Tx*
+ * The types of the chart control's interop view that the other files use: its Tx*
  * enums (their member names are the control's own choice; nothing here reads them by name), the
  * delegates of its events, the OLE font type and the fields of the event sink and provider.
  */

@@ -1,6 +1,6 @@
 /*
  * The members of the chart control's interface that the Windows Forms wrapper (AxChartX) forwards
- * to and the decompiled interface lacks, typed as the wrapper passes them (colours as OLE colour
+ * to, beside those of Interop.IChartX.cs, typed as the wrapper passes them (colours as OLE colour
  * uints, the control's own enums).
  */
 namespace IChartX
@@ -11,8 +11,8 @@ namespace IChartX
         void AddMatrix(ref object aMatrix, uint aPositiveColor, uint aNegativeColor, TxMarkerStyles aPositiveMarker, TxMarkerStyles aNegativeMarker, bool aColorMap);
         void AddSeries(string aName, TxSeriesStyles aStyle, uint aColor);
         TxAlignment Alignment { get; set; }
-        System.Boolean Animated { get; set; }
-        System.Boolean AutoSize { get; set; }
+        bool Animated { get; set; }
+        bool AutoSize { get; set; }
         uint BackColor { get; set; }
         TxBarStyles BarStyle { get; set; }
         TxBevelCut BevelInner { get; set; }
@@ -20,7 +20,7 @@ namespace IChartX
         TxBorderStyle BorderStyle { get; set; }
         System.String Caption { get; set; }
         System.Byte Charset { get; set; }
-        System.Boolean ClipMarkers { get; set; }
+        bool ClipMarkers { get; set; }
         void ColContMapContourSetColorStyle(TxColorStyle aStyle);
         void ColContMapLabelsSetFont(TxFontCharSet aCharset, uint aColor, string aName, TxFontPitch aPitch, int aSize, TxFontStyle aStyle);
         void ColContMapSetPalette(TxColContPalette aPalette);
@@ -29,14 +29,14 @@ namespace IChartX
         void ColContMapSetType(TxColConTypes aType);
         uint Color { get; set; }
         System.Int32 Count { get; }
-        System.Boolean Ctl3D { get; set; }
+        bool Ctl3D { get; set; }
         System.Int16 Cursor { get; set; }
-        System.Boolean DockSite { get; set; }
-        System.Boolean DoubleBuffered { get; set; }
+        bool DockSite { get; set; }
+        bool DoubleBuffered { get; set; }
         System.Int16 DragCursor { get; set; }
         TxDragMode DragMode { get; set; }
         void DrawText(string aText, double aX, double aY, double aSize, double anAngle, TxTextAlignment anAlignment);
-        System.Boolean Drawing { get; }
+        bool Drawing { get; }
         bool Enabled { get; set; }
         System.Double Exaggerate { get; set; }
         TxAlignment FooterAlignment { get; set; }
@@ -51,7 +51,7 @@ namespace IChartX
         int FrameWidth { get; set; }
         uint FreeColor { get; }
         TxMarkerStyles FreeMarker { get; }
-        System.Boolean FullRepaint { get; set; }
+        bool FullRepaint { get; set; }
         uint GradientEndColor { get; set; }
         uint GradientStartColor { get; set; }
         TxGradientStyle GradientStyle { get; set; }
@@ -72,16 +72,16 @@ namespace IChartX
         bool LegendShadowVisible { get; set; }
         bool LegendTransparentBackGround { get; set; }
         bool LegendVisible { get; set; }
-        System.Boolean Locked { get; set; }
+        bool Locked { get; set; }
         void MatrixSetNegativeMarkerStyle(TxMarkerStyles aStyle);
         void MatrixSetPositiveMarkerStyle(TxMarkerStyles aStyle);
         System.Double MinimumLogValue { get; set; }
-        System.Boolean ParentColor { get; set; }
-        System.Boolean ParentCtl3D { get; set; }
+        bool ParentColor { get; set; }
+        bool ParentCtl3D { get; set; }
         string PictureFileName { get; set; }
         TxPictureStyle PictureStyle { get; set; }
         bool PictureVisible { get; set; }
-        System.Boolean SeriesChanged { get; set; }
+        bool SeriesChanged { get; set; }
         TxPenStyle SeriesGetLineStyle();
         TxMarkerStyles SeriesGetMarkersStyle();
         TxSeriesStyles SeriesGetStyle();
@@ -97,8 +97,8 @@ namespace IChartX
         void SetPen(uint aColor, TxPenMode aMode, TxPenStyle aStyle, int aWidth);
         void SetPenMode(TxPenMode aMode);
         void SetPenStyle(TxPenStyle aStyle);
-        System.Boolean StatusBarGrip { get; set; }
-        System.Boolean StatusBarVisible { get; set; }
+        bool StatusBarGrip { get; set; }
+        bool StatusBarVisible { get; set; }
         TxAlignment TitleAlignment { get; set; }
         string TitleFontName { get; set; }
         int TitleFontSize { get; set; }
@@ -106,9 +106,9 @@ namespace IChartX
         TxTitleStyle TitleStyle { get; set; }
         string TitleText { get; set; }
         bool TitleVisible { get; set; }
-        System.Boolean UseDockManager { get; set; }
+        bool UseDockManager { get; set; }
         System.Double View3D { get; set; }
-        System.Boolean Visible { get; set; }
+        bool Visible { get; set; }
         System.Int32 VisibleDockClientCount { get; }
         bool XAxisAutoMax { get; set; }
         bool XAxisAutoMin { get; set; }
