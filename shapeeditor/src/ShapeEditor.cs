@@ -28,8 +28,7 @@ namespace shapeeditor.graphical
 		private System.Windows.Forms.MenuItem menuItemCopy;
 		private System.Windows.Forms.MenuItem menuItemPaste;
 		/// <summary>
-		/// Separator; menuItem5, menuItem1 and menuItem3 are separators too, while menuItem2 is the
-		/// Font... entry.
+		/// Separator; menuItem5, menuItem1 and menuItem3 are separators too.
 		/// </summary>
 		private System.Windows.Forms.MenuItem menuItem4;
 	
@@ -42,7 +41,7 @@ namespace shapeeditor.graphical
 		private System.Windows.Forms.MenuItem menuSendBack;
 		private System.Windows.Forms.MenuItem menuItem5;
 		private System.Windows.Forms.MenuItem menuOrder;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menuItemFont;
 		private System.Windows.Forms.MenuItem menuItem3;
 		/// <summary>
 		/// Required designer variable.
@@ -296,7 +295,7 @@ namespace shapeeditor.graphical
 			this.menuItem5 = new System.Windows.Forms.MenuItem();
 			this.menuItemAddText = new System.Windows.Forms.MenuItem();
 			this.menuItem1 = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.menuItemFont = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
 			this.menuItemProperties = new System.Windows.Forms.MenuItem();
 			// 
@@ -311,7 +310,7 @@ namespace shapeeditor.graphical
 																						 this.menuItem5,
 																						 this.menuItemAddText,
 																						 this.menuItem1,
-																						 this.menuItem2,
+																						 this.menuItemFont,
 																						 this.menuItem3,
 																						 this.menuItemProperties});
 			this.contextMenu1.Popup += new System.EventHandler(this.contextMenu1_Popup);
@@ -389,11 +388,11 @@ namespace shapeeditor.graphical
 			this.menuItem1.Index = 7;
 			this.menuItem1.Text = "-";
 			// 
-			// menuItem2
+			// menuItemFont
 			// 
-			this.menuItem2.Index = 8;
-			this.menuItem2.Text = "Font...";
-			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+			this.menuItemFont.Index = 8;
+			this.menuItemFont.Text = "Font...";
+			this.menuItemFont.Click += new System.EventHandler(this.menuItemFont_Click);
 			// 
 			// menuItem3
 			// 
@@ -577,7 +576,7 @@ namespace shapeeditor.graphical
 			try
 			{				
 				this.menuItemAddText.Enabled = false;
-				this.menuItem2.Enabled = this.controller.SelectComponent(0) is TextShape;
+				this.menuItemFont.Enabled = this.controller.SelectComponent(0) is TextShape;
 				this.menuItemProperties.Enabled = true;
 				if(this.controller.SelectComponent(0) is TextShape)
 				{
@@ -592,7 +591,7 @@ namespace shapeeditor.graphical
 				}
 				else if(this.controller.SelectComponent(0) is BitMapShape)
 				{
-					this.menuItem2.Enabled = false;
+					this.menuItemFont.Enabled = false;
 					this.menuItemProperties.Enabled = false;
 				}
 				this.menuOrder.Enabled = !(this.controller.SelectedComponent == null);
@@ -1448,7 +1447,7 @@ namespace shapeeditor.graphical
 		/// Popup enables this item; on OK a new Text keeps the old content and takes the chosen
 		/// font and colour.
 		/// </summary>
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void menuItemFont_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
