@@ -26,8 +26,8 @@ namespace Print
         /// Tiles are stored row by row, left to right, so the list index is the page number minus
         /// one.
         /// </summary>
-        IList al = null;
-        private int FromPage=0, ToPage=0, aux;
+        IList tiles = null;
+        private int FromPage=0, ToPage=0;
 
         public PrintImage()
         {
@@ -40,16 +40,15 @@ namespace Print
             // The tile size reuses the paper size numbers, which are hundredths of an inch, as
             // pixel counts, turned with the page in landscape.
             PageSettings page = objPrintDoc.DefaultPageSettings;
-            al = page.Landscape ? PartImage(stream, page.PaperSize.Height, page.PaperSize.Width) : PartImage(stream, page.PaperSize.Width, page.PaperSize.Height);
+            tiles = page.Landscape ? PartImage(stream, page.PaperSize.Height, page.PaperSize.Width) : PartImage(stream, page.PaperSize.Width, page.PaperSize.Height);
             objPrintDoc.PrintPage += new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
 
             FromPage = objPrintDoc.PrinterSettings.FromPage;
-            aux = objPrintDoc.PrinterSettings.ToPage;
 
             if (objPrintDoc.PrinterSettings.PrintRange == PrintRange.AllPages)
             {
                 FromPage = 1;
-                ToPage = al.Count;
+                ToPage = tiles.Count;
             }
             else
             {
@@ -57,7 +56,7 @@ namespace Print
             }
             // A chosen range is kept within the tiles; a range with no tile in it prints nothing.
             FromPage = Math.Max(FromPage, 1);
-            ToPage = Math.Min(ToPage, al.Count);
+            ToPage = Math.Min(ToPage, tiles.Count);
 
             try
             {
@@ -71,7 +70,7 @@ namespace Print
                 // The document is shared between jobs, so this job's handler leaves with it, even
                 // when the print fails, and its tiles are released.
                 objPrintDoc.PrintPage -= new PrintPageEventHandler(objPrintDoc_PrintPageInPages);
-                foreach (Image tile in al)
+                foreach (Image tile in tiles)
                 {
                     tile.Dispose();
                 }
@@ -81,7 +80,7 @@ namespace Print
         void objPrintDoc_PrintPageInPages(object sender, PrintPageEventArgs ev)
         {
             // Each tile is stretched into the page margins, so narrow edge tiles are scaled up.
-            ev.Graphics.DrawImage((Image)al[FromPage - 1], ev.MarginBounds);
+            ev.Graphics.DrawImage((Image)tiles[FromPage - 1], ev.MarginBounds);
 
             if (FromPage < ToPage)
             {
@@ -113,17 +112,17 @@ namespace Print
                 int y = 0;
                 // Only the bottom row is shorter: a 1500-pixel-high image on 1100-high pages gives
                 // rows of 1100 and then 400.
-                int hoje;
+                int remainingHeight;
                 int heightImageSplit = heightPage;
                 do
                 {
                     // This is reset for each row so the narrower last column does not carry into
                     // the next row; a 2000-wide image on 850-wide pages gives 850, 850 and 300.
                     int widthImageSplit = widthPage;
-                    hoje = hImageSource - y;
-                    if (hoje < heightPage)
+                    remainingHeight = hImageSource - y;
+                    if (remainingHeight < heightPage)
                     {
-                        heightImageSplit = hoje;
+                        heightImageSplit = remainingHeight;
                     }
                     for (int x = 0; x < wImageSource; x += widthPage)
                     {
