@@ -68,8 +68,8 @@ namespace telnetia.gwcontour.io
             {
                 // Point lines end with a bare \n written after the values. The header lines use
                 // WriteLine and so end with the platform line ending.
-                writer.Write(Util.formatValueDouble((double)wd.X, space, false));
-                writer.Write(Util.formatValueDouble((double)wd.Y, space, false));
+                writer.Write(Util.formatValueDouble(wd.X, space, false));
+                writer.Write(Util.formatValueDouble(wd.Y, space, false));
                 for (int i = 0; i < wd.DataValues.Count; i++)
                 {
                     //Tiene que ser asi pues la interpolacion trabaja con dos columnas

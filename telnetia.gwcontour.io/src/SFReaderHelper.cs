@@ -128,7 +128,6 @@ namespace telnetia.gwcontour.io
 						// Each double is narrowed to float, which keeps about seven significant
 						// digits, and the first index is kept as delivered.
 						dataGrid.DataMatrix[i,j]=(float)value;
-						double aux = dataGrid.DataMatrix[i,j];
 					}
 				}
 			}
