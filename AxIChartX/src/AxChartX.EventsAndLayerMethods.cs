@@ -25,8 +25,8 @@ namespace AxIChartX
     public partial  class AxChartX : System.Windows.Forms.AxHost
     {
         /// <summary>
-        /// Handlers added or removed here are only stored in a delegate chain; nothing in this
-        /// class raises the event.
+        /// Handlers added or removed here are stored in a delegate chain, which RaiseOnOnCanResize
+        /// invokes.
         /// </summary>
         public event IChartXEvents_OnCanResizeEventHandler OnCanResize
         {
@@ -78,12 +78,12 @@ namespace AxIChartX
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.fifthNotifyHandler = ((System.EventHandler)(System.Delegate.Combine(this.fifthNotifyHandler, value)));
+                this.changeHandler = ((System.EventHandler)(System.Delegate.Combine(this.changeHandler, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.fifthNotifyHandler = ((System.EventHandler)(System.Delegate.Remove(this.fifthNotifyHandler, value)));
+                this.changeHandler = ((System.EventHandler)(System.Delegate.Remove(this.changeHandler, value)));
             }
         }
         

@@ -47,17 +47,17 @@ namespace AxIChartX
 		private AxIChartX.IChartXEvents_OnSeriesMouseDownEventHandler seriesMouseDownHandler;
 		private AxIChartX.IChartXEvents_OnSeriesMouseMoveEventHandler seriesMouseMoveHandler;
 		/// <summary>
-		/// The five numbered notify fields share the plain System.EventHandler signature, so they
-		/// carry no event-specific data.
+		/// The after-draw, resize, double-click, click and change fields share the plain
+		/// System.EventHandler signature, so they carry no event-specific data.
 		/// </summary>
-		private System.EventHandler firstNotifyHandler;
-		private System.EventHandler secondNotifyHandler;
-		private System.EventHandler thirdNotifyHandler;
+		private System.EventHandler afterDrawHandler;
+		private System.EventHandler resizeHandler;
+		private System.EventHandler dblClickHandler;
 		private AxIChartX.IChartXEvents_OnConstrainedResizeEventHandler constrainedResizeHandler;
-		private System.EventHandler fourthNotifyHandler;
+		private System.EventHandler clickHandler;
 		private AxIChartX.IChartXEvents_OnCanResizeEventHandler canResizeHandler;
 		private AxIChartX.IChartXEvents_OnZoomEndedEventHandler zoomEndedHandler;
-		private System.EventHandler fifthNotifyHandler;
+		private System.EventHandler changeHandler;
 		
 		/// <summary>
 		/// Passes the class id to AxHost so the base class creates that COM class. The same id

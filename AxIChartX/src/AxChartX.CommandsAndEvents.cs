@@ -316,20 +316,20 @@ namespace AxIChartX {
         /// send anything to the control through it.
         /// </summary>
         internal void RaiseOnOnAfterDraw(object sender, System.EventArgs e) {
-            if ((this.firstNotifyHandler != null)) {
-                this.firstNotifyHandler(sender, e);
+            if ((this.afterDrawHandler != null)) {
+                this.afterDrawHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnResize(object sender, System.EventArgs e) {
-            if ((this.secondNotifyHandler != null)) {
-                this.secondNotifyHandler(sender, e);
+            if ((this.resizeHandler != null)) {
+                this.resizeHandler(sender, e);
             }
         }
         
         internal void RaiseOnOnDblClick(object sender, System.EventArgs e) {
-            if ((this.thirdNotifyHandler != null)) {
-                this.thirdNotifyHandler(sender, e);
+            if ((this.dblClickHandler != null)) {
+                this.dblClickHandler(sender, e);
             }
         }
         
@@ -344,8 +344,8 @@ namespace AxIChartX {
         }
         
         internal void RaiseOnOnClick(object sender, System.EventArgs e) {
-            if ((this.fourthNotifyHandler != null)) {
-                this.fourthNotifyHandler(sender, e);
+            if ((this.clickHandler != null)) {
+                this.clickHandler(sender, e);
             }
         }
         
@@ -370,11 +370,11 @@ namespace AxIChartX {
         }
         
         /// <summary>
-        /// Raised from OnChange with a fresh EventArgs. Nothing happens unless fifthNotifyHandler is non-null.
+        /// Raised from OnChange with a fresh EventArgs. Nothing happens unless changeHandler is non-null.
         /// </summary>
         internal void RaiseOnOnChange(object sender, System.EventArgs e) {
-            if ((this.fifthNotifyHandler != null)) {
-                this.fifthNotifyHandler(sender, e);
+            if ((this.changeHandler != null)) {
+                this.changeHandler(sender, e);
             }
         }
     }
