@@ -1,6 +1,6 @@
 /*
- * The parts of the map component's interop view that the type library importer writes and the
- * decompiled files lack: the coclass interfaces (one per Map*Class, each the class's default
+ * The parts of the map component's interop view that the type library importer writes beside
+ * the other files: the coclass interfaces (one per Map*Class, each the class's default
  * interface), the event interfaces, the point's coordinates and attribute records, the map's shape
  * count and shape kinds, and the event provider's release of its sinks.
  */

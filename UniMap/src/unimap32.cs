@@ -54,14 +54,10 @@ namespace UniMap
 		/// </summary>
 		private void  Init()
 		{
-			UCOMIConnectionPoint tmp;
-			// The IID is built from raw bytes, which Guid(byte[]) reads with its first three
-			// fields in little-endian order.
-			Guid g = new Guid(new byte[]{0x99,0x03,0xE9,0x22,0xA7,0x2B,0xF1,0x4E, 0xA8,0xE5,0x03,0xE9,0x26,0xD4,0x73,0x95});
+			Guid g = new Guid("22E90399-2BA7-4EF1-A8E5-03E926D47395");
 			// The interop signature returns void, so a failing HRESULT, such as an unsupported
 			// interface, is raised as a COMException and the fields below stay unset.
-			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = tmp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -91,11 +87,11 @@ namespace UniMap
 		#endregion
 	}
 	/// <summary>
-	/// TypeLibType 0x1040 marks the interface as dual and dispatchable, and with no InterfaceType
+	/// TypeLibType marks the interface as dual and dispatchable, and with no InterfaceType
 	/// attribute it binds as dual, so member declaration order is the vtable order and must not be
 	/// changed, while DispId matters only for late-bound calls.
 	/// </summary>
-	[ComImport, Guid("DEB2A541-66D7-4C6B-815E-620865AF17BE"), TypeLibType((System.Int16)(0x1040))]
+	[ComImport, Guid("DEB2A541-66D7-4C6B-815E-620865AF17BE"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapArc
 	{
 		[DispId(202)]
@@ -107,7 +103,7 @@ namespace UniMap
 		[DispId(206)]
 		void Scale([In] double aX, [In] double aY);
 	}
-	[ComImport, Guid("DDB7A937-60C0-4381-9931-9B6A96CFFA1E"), TypeLibType(0x1040)]
+	[ComImport, Guid("DDB7A937-60C0-4381-9931-9B6A96CFFA1E"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapCircle
 	{
 		[DispId(202)]
@@ -120,7 +116,7 @@ namespace UniMap
 		void Scale([In] double aX, [In] double aY);
 
 	}
-	[ComImport, Guid("A06A55F7-1B90-49B0-881E-814AE851DD46"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("A06A55F7-1B90-49B0-881E-814AE851DD46"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapCollection
 	{
 		/// <summary>
@@ -188,10 +184,10 @@ namespace UniMap
 		
 		MapText AddText();
 		/// <summary>
-		/// TypeLibFunc 0x40 marks Inside as hidden in the type library; the vtable slot still
+		/// TypeLibFunc FHidden marks Inside as hidden in the type library; the vtable slot still
 		/// exists, so it can still be called.
 		/// </summary>
-		[DispId(202), TypeLibFunc((short)0x40)]
+		[DispId(202), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		bool Inside([In] double aX, [In] double aY);
 		[DispId(204)]
 		void Move([In] double aX, [In] double aY);
@@ -206,7 +202,7 @@ namespace UniMap
 		TMapDataType get_DataType([In] int aIndex);
 
 	}
-	[ComImport, TypeLibType((short)0x1040), Guid("CEAF350F-3278-489F-9691-01D78C874864")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("CEAF350F-3278-489F-9691-01D78C874864")]
 	public interface IMapData
 	{
 		[DispId(202)]
@@ -218,7 +214,7 @@ namespace UniMap
 		[DispId(206)]
 		void Scale([In] double aX, [In] double aY);
 	}
-	[ComImport, TypeLibType((short)0x1040), Guid("D6904CB9-D10F-42FB-87EC-27CC8C224982")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("D6904CB9-D10F-42FB-87EC-27CC8C224982")]
 	public interface IMapEllipse
 	{
 		[DispId(202)]
@@ -230,7 +226,7 @@ namespace UniMap
 		[DispId(206)]
 		void Scale([In] double aX, [In] double aY);
 	}
-	[ComImport, Guid("DEB13FC8-5501-45FD-97F5-7C6E5E879700"), TypeLibType((System.Int16)(0x1040))]
+	[ComImport, Guid("DEB13FC8-5501-45FD-97F5-7C6E5E879700"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapGrid
 	{
 		[DispId(202)]
@@ -247,7 +243,7 @@ namespace UniMap
 		[DispId(211)]
 		double GetZAt([In] double aX, [In] double aY);
 	}
-	[ComImport, Guid("7ED04D9F-2CBF-4E41-9ED2-0D0871498024"), TypeLibType((System.Int16)(0x1040))]
+	[ComImport, Guid("7ED04D9F-2CBF-4E41-9ED2-0D0871498024"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapLine
 	{
 		[DispId(202)]
@@ -259,7 +255,7 @@ namespace UniMap
 		[DispId(206)]
 		void Scale([In] double aX, [In] double aY);
 	}
-	[ComImport, TypeLibType((System.Int16)(0x1040)), Guid("AD812364-A0A5-4592-B0B5-44DFCAB7CF4F")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("AD812364-A0A5-4592-B0B5-44DFCAB7CF4F")]
 	public interface IMapMultiLine
 	{
 		/// <summary>
@@ -304,7 +300,7 @@ namespace UniMap
 		[DispId(218)]
 		void set_W([In] int Index, [In] double Value);
 	}
-	[ComImport, TypeLibType((System.Int16)(0x1040)), Guid("A947D315-7FC6-4AE4-8109-19282378C066")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("A947D315-7FC6-4AE4-8109-19282378C066")]
 	public interface IMapPoint
 	{
 		[DispId(202)]
@@ -316,7 +312,7 @@ namespace UniMap
 		[DispId(206)]
 		void Scale([In] double aX, [In] double aY);
 	}
-	[ComImport, Guid("7E4320F6-1CB0-4438-970B-ACBE3E129D1F"), TypeLibType((System.Int16)(0x1040))]
+	[ComImport, Guid("7E4320F6-1CB0-4438-970B-ACBE3E129D1F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IMapPoints
 	{
 		/// <summary>
