@@ -1,5 +1,5 @@
 /*
- * The chart wrapper (013) over the chart stand-in: properties set through AxChartX read back,
+ * The chart wrapper over the chart stand-in: properties set through AxChartX read back,
  * and OnChange travels from the event multicaster to a handler.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * The jobs of file input and output (012) through IOController: delimited and pasted text, Excel
+ * The jobs of file input and output through IOController: delimited and pasted text, Excel
  * sheets, point shapefiles, Surfer grids and the grid and well writers.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * The jobs of the infrastructure part (003): configuration entries, the log file and unit
+ * The jobs of the infrastructure part: configuration entries, the log file and unit
  * conversion.
  */
 using System;

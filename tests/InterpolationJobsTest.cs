@@ -1,5 +1,5 @@
 /*
- * The jobs of interpolation (015) through InterpolationController: the four methods on wells that
+ * The jobs of interpolation through InterpolationController: the four methods on wells that
  * lie on the plane z = 2x + 3y + 5, the value at a point of an interpolated interpretation, and the
  * refusals.
  */

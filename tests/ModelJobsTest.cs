@@ -1,5 +1,5 @@
 /*
- * The jobs of the model (006) and persistence (005) parts: the default project and its domain,
+ * The jobs of the model and persistence parts: the default project and its domain,
  * components and cloned defaults, data set validation and unit conversion, a project's save
  * and read-back, and the object storer's lists read back.
  */

@@ -1,5 +1,5 @@
 /*
- * The jobs of path lines (004): tracing particles through a flow field the test makes, and the
+ * The jobs of path lines: tracing particles through a flow field the test makes, and the
  * grid domain check.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Printing (011): a picture is cut into paper-sized tiles, one printed page each, turned with the
+ * Printing: a picture is cut into paper-sized tiles, one printed page each, turned with the
  * paper in landscape, and a second print of the same document prints only its own pages.
  */
 using System.Drawing;

@@ -1,5 +1,5 @@
 /*
- * The Report Maker (007 with the 010 shape editor): shape geometry, the controller's selection,
+ * The Report Maker (with the shape editor): shape geometry, the controller's selection,
  * edit and order rules, and a report saved and opened again through the window's own code.
  */
 using System;
