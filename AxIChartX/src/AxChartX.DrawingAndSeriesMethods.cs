@@ -271,14 +271,14 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LL2WY", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.LL2WY(aYLength)));
+            return this.ocx.LL2WY(aYLength);
         }
 
         public virtual double LL2WX(int aXLength) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LL2WX", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.LL2WX(aXLength)));
+            return this.ocx.LL2WX(aXLength);
         }
 
         /// <summary>
@@ -289,21 +289,21 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("W2LA", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.W2LA(aAngle)));
+            return this.ocx.W2LA(aAngle);
         }
 
         public virtual int W2LY(double aY) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("W2LY", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.W2LY(aY)));
+            return this.ocx.W2LY(aY);
         }
 
         public virtual int W2LX(double aX) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("W2LX", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.W2LX(aX)));
+            return this.ocx.W2LX(aX);
         }
 
         /// <summary>
@@ -314,14 +314,14 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("L2WY", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.L2WY(aY)));
+            return this.ocx.L2WY(aY);
         }
 
         public virtual double L2WX(int aX) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("L2WX", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.L2WX(aX)));
+            return this.ocx.L2WX(aX);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetCurrentIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.SeriesGetCurrentIndex()));
+            return this.ocx.SeriesGetCurrentIndex();
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesSetMarkersPenColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((bool)(this.ocx.SeriesSetMarkersPenColor(aColor)));
+            return this.ocx.SeriesSetMarkersPenColor(aColor);
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace AxIChartX {
             }
             // The control's value is cast to uint and turned into a Color through its OLE color
             // bytes. For example, 0x00FF00 becomes a Color with red 0, green 255 and blue 0.
-            return GetColorFromOleColor(((uint)(this.ocx.SeriesGetPointColor(aIndex))));
+            return GetColorFromOleColor(this.ocx.SeriesGetPointColor(aIndex));
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetPointCaption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((string)(this.ocx.SeriesGetPointCaption(aIndex)));
+            return this.ocx.SeriesGetPointCaption(aIndex);
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetMarkersVisible", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((bool)(this.ocx.SeriesGetMarkersVisible()));
+            return this.ocx.SeriesGetMarkersVisible();
         }
 
         public virtual void SeriesSetMarkersColor(uint aColor) {
@@ -493,7 +493,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.SeriesGetLineWidth()));
+            return this.ocx.SeriesGetLineWidth();
         }
 
         public virtual void SeriesSetLineWidth(int aWidth) {
@@ -518,7 +518,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((IChartX.TxSeriesStyles)(this.ocx.SeriesGetStyle()));
+            return this.ocx.SeriesGetStyle();
         }
 
         public virtual void SeriesSetStyle(IChartX.TxSeriesStyles aStyle) {
@@ -555,7 +555,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesPointCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.SeriesPointCount()));
+            return this.ocx.SeriesPointCount();
         }
 
         public virtual void SeriesSetColor(uint aColor) {
@@ -697,7 +697,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetMarkersSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.SeriesGetMarkersSize()));
+            return this.ocx.SeriesGetMarkersSize();
         }
 
         /// <summary>0 Parameter Method</summary>
@@ -725,7 +725,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SeriesGetMarkersStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((IChartX.TxMarkerStyles)(this.ocx.SeriesGetMarkersStyle()));
+            return this.ocx.SeriesGetMarkersStyle();
         }
 
         public virtual void SeriesSetMarkersStyle(IChartX.TxMarkerStyles aMarkerStyle) {
@@ -781,7 +781,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UseRightToLeftScrollBar", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((bool)(this.ocx.UseRightToLeftScrollBar()));
+            return this.ocx.UseRightToLeftScrollBar();
         }
 
         /// <summary>0 Parameter Method</summary>
@@ -789,7 +789,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UseRightToLeftReading", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((bool)(this.ocx.UseRightToLeftReading()));
+            return this.ocx.UseRightToLeftReading();
         }
 
         /// <summary>0 Parameter Method</summary>
@@ -797,7 +797,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsRightToLeft", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((bool)(this.ocx.IsRightToLeft()));
+            return this.ocx.IsRightToLeft();
         }
 
         /// <summary>0 Parameter Method</summary>
@@ -815,7 +815,7 @@ namespace AxIChartX {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DrawTextBiDiModeFlagsReadingOnly", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((int)(this.ocx.DrawTextBiDiModeFlagsReadingOnly()));
+            return this.ocx.DrawTextBiDiModeFlagsReadingOnly();
         }
 
         /// <summary>0 Parameter Method</summary>
