@@ -144,7 +144,7 @@ namespace telnetia.gwcontour.model
 					wd_list.Add(new WellData());
 					((WellData)wd_list[index]).X = temp_x;
 					((WellData)wd_list[index]).Y = temp_y;
-					((WellData)wd_list[index]).addDataValue((float)this.dataMatrix[i, j]);
+					((WellData)wd_list[index]).addDataValue(this.dataMatrix[i, j]);
 					temp_y = temp_y + adjustY;
 					index = index + 1;
 				}
