@@ -94,11 +94,9 @@ namespace PaTrackX
                 // Each handler gets its own sink and its own Advise, so adding the same delegate
                 // twice yields two sinks and the handler runs twice per event.
                 IPaTrackEvents_SinkHelper helper = new IPaTrackEvents_SinkHelper();
-                int dwCookie = 0;
                 // The cookie is stored on the sink before the sink enters the list, because
                 // removal finds the sink there and needs the cookie to Unadvise.
-                this.m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnProgressDelegate = newDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -112,34 +110,28 @@ namespace PaTrackX
                 // the matched sink. With no list, before the first add or after the last removal,
                 // count is 0 and nothing happens.
                 int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
-                int index = 0;
-                if (0 < count)
+                for (int index = 0; index < count; index++)
                 {
-                    do
+                    IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                    // Only the first sink whose progress delegate equals oldDelegate is
+                    // removed; sinks holding only an error delegate are skipped by the null
+                    // check. With progress A and error B added, removing A finds it at index
+                    // 0, unadvises it and keeps the point because count is 2. Removing B
+                    // afterward sees count 1 and releases the point.
+                    if ((helper.m_OnProgressDelegate != null) && helper.m_OnProgressDelegate.Equals(oldDelegate))
                     {
-                        IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        // Only the first sink whose progress delegate equals oldDelegate is
-                        // removed; sinks holding only an error delegate are skipped by the null
-                        // check. With progress A and error B added, removing A finds it at index
-                        // 0, unadvises it and keeps the point because count is 2. Removing B
-                        // afterward sees count 1 and releases the point.
-                        if ((helper.m_OnProgressDelegate != null) && helper.m_OnProgressDelegate.Equals(oldDelegate))
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count <= 1)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(index);
-                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                            if (count <= 1)
-                            {
-                                // Once no sink remains, the connection point is released and
-                                // nulled, so the next add calls Init again.
-                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = null;
-                                this.m_aEventSinkHelpers = null;
-                            }
-                            return;
+                            // Once no sink remains, the connection point is released and
+                            // nulled, so the next add calls Init again.
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
-                        index++;
+                        return;
                     }
-                    while (index < count);
                 }
             }
         }
@@ -153,10 +145,8 @@ namespace PaTrackX
                     this.Init();
                 }
                 IPaTrackEvents_SinkHelper helper = new IPaTrackEvents_SinkHelper();
-                int dwCookie = 0;
                 // As with progress, each error handler gets a separate sink and a separate Advise.
-                this.m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnErrorDelegate = newDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -167,29 +157,23 @@ namespace PaTrackX
             lock (this)
             {
                 int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
-                int index = 0;
-                if (0 < count)
+                for (int index = 0; index < count; index++)
                 {
-                    do
+                    IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                    // Matches error handlers only; the release rules are the same as for
+                    // progress removal.
+                    if ((helper.m_OnErrorDelegate != null) && helper.m_OnErrorDelegate.Equals(oldDelegate))
                     {
-                        IPaTrackEvents_SinkHelper helper = (IPaTrackEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        // Matches error handlers only; the release rules are the same as for
-                        // progress removal.
-                        if ((helper.m_OnErrorDelegate != null) && helper.m_OnErrorDelegate.Equals(oldDelegate))
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count <= 1)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(index);
-                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                            if (count <= 1)
-                            {
-                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = null;
-                                this.m_aEventSinkHelpers = null;
-                            }
-                            return;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
-                        index++;
+                        return;
                     }
-                    while (index < count);
                 }
             }
         }

@@ -1,5 +1,5 @@
 /*
- * The rest of ShapeEditor: its constructor, which builds the controls and creates the shape
+ * ShapeEditor's constructor, which builds the controls and creates the shape
  * controller and the off-screen buffer, the resize handler that InitializeComponent wires, and the
  * delegates the editor calls back through.
  */
