@@ -72,12 +72,10 @@ namespace PaTrackX
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint pCPOut = null;
             System.Guid g = typeof(IPaTrackEvents).GUID;
             // Asks the component's container for the connection point of this event interface;
             // every sink is advised on this one point.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCPOut);
-            this.m_ConnectionPoint = pCPOut;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
