@@ -1,6 +1,6 @@
 /*
  * Runs the main editor window, where each report page is a ShapeEditor placed in its own tab. The
- * list IshapeEditor is kept in the same order as the tabs, so the selected tab index picks the
+ * list shapeEditors is kept in the same order as the tabs, so the selected tab index picks the
  * active page. Toolbar buttons and menu items both lead into ToolBarLeftButtonAction or
  * ToolBarTopButtonAction, which create shapes from the shared default configuration, paste
  * bitmaps, zoom, save, open and print. Saving packs every page into a telnetia.reporter.model.Report
@@ -73,7 +73,7 @@ namespace Reporter
 		/// mnuRemovePage all index it with tabControlShapeEditor.SelectedIndex, so any page add or
 		/// remove must change both collections together.
 		/// </summary>
-		private IList IshapeEditor = new ArrayList();
+		private IList shapeEditors = new ArrayList();
 		private System.Windows.Forms.Panel pnlShapeContainer;
 		private System.Windows.Forms.Panel pnlBottom;
 		private System.Windows.Forms.ToolBarButton btnEllipseOutline;
@@ -2163,14 +2163,14 @@ namespace Reporter
 
 		#region Event activities : Set ShapeEditor Methods
 		/// <summary>
-		/// Relies on IshapeEditor being in tab order. With no tabs SelectedIndex is -1, the indexer
+		/// Relies on shapeEditors being in tab order. With no tabs SelectedIndex is -1, the indexer
 		/// throws, and the error surfaces as Reporter.ErrorSelectShapeEditor.
 		/// </summary>
 		private ShapeEditor GetSelectedShapeEditor()
 		{
 		    try
 		    {
-                return ((ShapeEditor)IshapeEditor[tabControlShapeEditor.SelectedIndex]);
+                return ((ShapeEditor)shapeEditors[tabControlShapeEditor.SelectedIndex]);
             }
 		    catch (Exception e)
 		    {
@@ -2212,7 +2212,7 @@ namespace Reporter
                         /*puts a default window size when the printer is not installed*/
                     }
                 }
-                foreach (ShapeEditor shapeEditor in IshapeEditor)
+                foreach (ShapeEditor shapeEditor in shapeEditors)
                 {
                     // Landscape swaps the pair, so Letter at 850x1100 becomes 1100x850.
                     if (Portrait)
@@ -2421,7 +2421,7 @@ namespace Reporter
                     telnetia.reporter.model.Report report = new telnetia.reporter.model.Report();
 
                     report.ShapeConfiguration = this.configuration;
-                    foreach (ShapeEditor shapeEditor in IshapeEditor)
+                    foreach (ShapeEditor shapeEditor in shapeEditors)
                     {
                         telnetia.reporter.model.Page page = new telnetia.reporter.model.Page();
                         page.Width = shapeEditor.RegularSize.Width;
@@ -2576,13 +2576,13 @@ namespace Reporter
                 // shapeEditorN.
                 shapeEditor.Name = "shapeEditor" + pageCounter;
 
-                IshapeEditor.Add(shapeEditor);
+                shapeEditors.Add(shapeEditor);
 
                 // Must run before the shapes are added, because it sets the paper size and margins
                 // that SaveReport and PrintReport read.
                 SetPageConfiguration(page);
 
-                foreach (ShapeEditor editor in IshapeEditor)
+                foreach (ShapeEditor editor in shapeEditors)
                 {
                     editor.RegularSize = new Size(page.Width, page.Height);
                 }
@@ -2630,7 +2630,7 @@ namespace Reporter
                 shapeEditor.Zoom = TELNETIAConverter.ToDouble(cmbZoom.Text.Substring(0, (cmbZoom.Text.Length - 1))) / 100;
                 shapeEditor.Location = new Point(50, 1);
                 shapeEditor.Name = "shapeEditor" + pageCounter;
-                IshapeEditor.Add(shapeEditor);
+                shapeEditors.Add(shapeEditor);
                 // Passing true resets every page, not only the new one, to the 850x1100 portrait
                 // default.
                 setShapeEditorSize(true);
@@ -2705,7 +2705,7 @@ namespace Reporter
                 {
                     try
                     {
-                        this.IshapeEditor.Remove(GetSelectedShapeEditor());
+                        this.shapeEditors.Remove(GetSelectedShapeEditor());
                         this.tabControlShapeEditor.TabPages.Remove(
                             this.tabControlShapeEditor.SelectedTab);
                     }
@@ -2988,9 +2988,9 @@ namespace Reporter
 		{
 		    try
 		    {
-                ShapeEditor _ShapeEditor = (ShapeEditor)IshapeEditor[tabControlShapeEditor.SelectedIndex];
+                ShapeEditor _ShapeEditor = (ShapeEditor)shapeEditors[tabControlShapeEditor.SelectedIndex];
 
-                foreach (Object o in IshapeEditor)
+                foreach (Object o in shapeEditors)
                 {
                     ShapeEditor g = (ShapeEditor)o;
 					g.CopyShape = (ArrayList)Clonner.clone(CopyShape);
@@ -3740,7 +3740,7 @@ namespace Reporter
                 // aligned.
                 if (MessagePublisher.publishQuestionOnlyYesNo("DeleteSelectedPage") == DialogResult.Yes)
                 {
-                    IshapeEditor.Remove(IshapeEditor[tabControlShapeEditor.SelectedIndex]);
+                    shapeEditors.Remove(shapeEditors[tabControlShapeEditor.SelectedIndex]);
                     tabControlShapeEditor.TabPages.RemoveAt(tabControlShapeEditor.SelectedIndex);
                 }
             }
@@ -3961,7 +3961,7 @@ namespace Reporter
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    ShapeEditor shapeEditor = (ShapeEditor)IshapeEditor[tabControlShapeEditor.SelectedIndex];
+                    ShapeEditor shapeEditor = (ShapeEditor)shapeEditors[tabControlShapeEditor.SelectedIndex];
                     if (e.KeyCode == Keys.ShiftKey)
                     {
                         shapeEditor.ShiftPress = true;
@@ -4012,7 +4012,7 @@ namespace Reporter
                 bool saved = true;
                 DialogResult ret = DialogResult.None;
 
-                foreach (ShapeEditor shapeEditor in IshapeEditor)
+                foreach (ShapeEditor shapeEditor in shapeEditors)
                 {
                     if (shapeEditor.Modified)
                     {
@@ -4048,7 +4048,7 @@ namespace Reporter
         {
             if (tabControlShapeEditor.SelectedIndex > -1)
             {
-                ShapeEditor shapeEditor = (ShapeEditor)IshapeEditor[tabControlShapeEditor.SelectedIndex];
+                ShapeEditor shapeEditor = (ShapeEditor)shapeEditors[tabControlShapeEditor.SelectedIndex];
                 shapeEditor.ShiftPress = false; // alwayes off
                 if (e.KeyCode == Keys.ControlKey)
                 {
