@@ -126,7 +126,7 @@ namespace telnetia.gwcontour.infra.util
 		/// </summary>
 		public static double NodeWidth(double maxAxis, double minAxis, int nNodes)
 		{
-			return Convert.ToDouble(maxAxis - minAxis) / Convert.ToDouble(nNodes);
+			return (maxAxis - minAxis) / nNodes;
 		}
 		/// <summary>
 		/// Exact equality, with no tolerance for rounding.
