@@ -192,7 +192,7 @@ namespace PaTrackX
         }
     }
 
-    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IPaTrackEvents\0\0"), Guid("B0206556-7C08-4D63-ABF0-ABF53788A762")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("PaTrackX.IPaTrackEvents\0\0"), Guid("B0206556-7C08-4D63-ABF0-ABF53788A762")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class PaTrackClass : IPaTrack, PaTrack, IPaTrackEvents_Event
     {
